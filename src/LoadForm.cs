@@ -1,0 +1,547 @@
+using System;
+using System.Windows.Forms;
+
+namespace ZenviNor;
+
+public partial class LoadForm : Form
+{
+    /// <summary>
+    /// Fixed size of a database file; both loads require at least this many bytes.
+    /// </summary>
+    private const int BUFFER_SIZE = 57000;
+
+    private readonly byte[] Work_Buffer = new byte[BUFFER_SIZE];
+
+    private int SMS_Error;
+
+    private int PB_Error;
+
+    public static MainForm.PanicButton Tmp_PB;
+
+    private System.ComponentModel.IContainer components;
+
+    private Button buttonCancel;
+
+    private Button buttonSMSLoad;
+
+    private Button buttonSMSDownload;
+
+    private OpenFileDialog openFileDialog1;
+
+    private GroupBox groupBox1;
+
+    private GroupBox groupBox2;
+
+    private Button buttonPBDownload;
+
+    private Button buttonPBLoad;
+
+    public LoadForm()
+    {
+        InitializeComponent();
+        ZenviNor.MainForm.Configuration_Changed = 0;
+    }
+
+    private void buttonLoad_Click(object sender, EventArgs e)
+    {
+        openFileDialog1.InitialDirectory = "C:/Synetor/Database";
+        openFileDialog1.FileName = "";
+        openFileDialog1.Title = "Please select a device profile";
+        openFileDialog1.Filter = "All files (*.DBS) | *.DBS";
+        if (openFileDialog1.ShowDialog() == DialogResult.Cancel)
+        {
+            return;
+        }
+
+        // Fills the buffer with spaces so no bytes from an earlier load remain before the new
+        // read.
+        var num = 0;
+        while (num < BUFFER_SIZE)
+        {
+            Work_Buffer[num] = 32;
+            num++;
+        }
+
+        var fileStream = new System.IO.FileStream(openFileDialog1.FileName, System.IO.FileMode.Open);
+        var binaryReader = new System.IO.BinaryReader(fileStream);
+        // Files shorter than 57000 bytes are rejected before reading. Longer files are accepted,
+        // and only their first 57000 bytes are read.
+        if (fileStream.Length < BUFFER_SIZE)
+        {
+            SMS_Error = 1;
+        }
+        else
+        {
+            binaryReader.Read(Work_Buffer, 0, BUFFER_SIZE);
+        }
+
+        binaryReader.Close();
+        fileStream.Close();
+        if (SMS_Error > 0)
+        {
+            ZenviNor.MainForm.Status_Line = "Database file is damaged or corrupted!";
+            // The message is cleared after Delay_MS(10), so each status text shows only briefly.
+            ZenviNor.MainForm.Delay_MS(10);
+            ZenviNor.MainForm.Status_Line = "";
+            return;
+        }
+
+        Decode_SMS_Data();
+        if (SMS_Error > 0)
+        {
+            ZenviNor.MainForm.Status_Line = "Database file is damaged or corrupted!";
+            ZenviNor.MainForm.Configuration_Changed = 0;
+        }
+        else
+        {
+            ZenviNor.MainForm.Status_Line = "Database file loaded succefully!";
+            // Configuration_Changed becomes 1 only after a successful load; the constructor and
+            // EXIT reset it to 0.
+            ZenviNor.MainForm.Configuration_Changed = 1;
+        }
+
+        ZenviNor.MainForm.Delay_MS(10);
+        ZenviNor.MainForm.Status_Line = "";
+    }
+
+    private void buttonCancel_Click(object sender, EventArgs e)
+    {
+        ZenviNor.MainForm.Configuration_Changed = 0;
+        Close();
+    }
+
+    private void LoadForm_Load(object sender, EventArgs e)
+    {
+        InitializeComponent();
+        ZenviNor.MainForm.Configuration_Changed = 0;
+    }
+
+    /// <summary>
+    /// Resets Tmp_PB to blank values whose widths match the decoded fields: seven '0' characters
+    /// for capcode and serial, and 128 spaces for pb_data.
+    /// </summary>
+    private void Clear_Tmp_PB()
+    {
+        Tmp_PB.status = 0;
+        Tmp_PB.supervision = 0;
+        Tmp_PB.event_type = 0;
+        Tmp_PB.event_capcode = "0000000";
+        Tmp_PB.device_model = 0;
+        Tmp_PB.device_serial = "0000000";
+        Tmp_PB.device_button = 0;
+        Tmp_PB.device_aplan = 0;
+        Tmp_PB.pb_data = " ".PadRight(128, ' ');
+    }
+
+    /// <summary>
+    /// Parses up to 199 trigger records from Work_Buffer into PB_Database slots 1 to 199. PB_Error
+    /// stays 0 on success. Codes 1 to 10 name the first check that failed, and 20 means the header
+    /// did not match. Records parsed before a failure stay in PB_Database, so a damaged file can
+    /// leave the table partly replaced.
+    /// </summary>
+    private void Decode_PB_Data()
+    {
+        int entry;
+        int number;
+        var position = 0;
+        var field = "";
+        var data = "";
+        PB_Error = 0;
+        // The three header bytes are followed by fixed 161-byte records, so 199 records end at
+        // offset 3 + 199 × 161 = 32042, inside the 57000-byte buffer.
+        if (Work_Buffer[0] == 68 && Work_Buffer[1] == 66 && Work_Buffer[2] == 84)
+        {
+            position = 3;
+            for (entry = 1; entry < 200; entry++)
+            {
+                // The three ASCII digits must give the record's own index, "001" for entry 1, so a
+                // shifted or missing record stops the parse.
+                number = (Work_Buffer[position] - 48) * 100;
+                number += (Work_Buffer[position + 1] - 48) * 10;
+                number += Work_Buffer[position + 2] - 48;
+                if (number != entry)
+                {
+                    PB_Error = 1;
+                }
+
+                if (PB_Error == 0)
+                {
+                    // Steps over the three index digits and one separator byte that is not
+                    // checked. Every later "+= 2" likewise skips one unchecked separator.
+                    position += 4;
+                    if (Work_Buffer[position] < 48 || Work_Buffer[position] > 57)
+                    {
+                        PB_Error = 2;
+                    }
+                    else
+                    {
+                        Tmp_PB.status = (short)(Work_Buffer[position] - 48);
+                    }
+                }
+
+                if (PB_Error == 0)
+                {
+                    position += 2;
+                    if (Work_Buffer[position] < 48 || Work_Buffer[position] > 57)
+                    {
+                        PB_Error = 3;
+                    }
+                    else
+                    {
+                        Tmp_PB.supervision = (short)(Work_Buffer[position] - 48);
+                    }
+                }
+
+                if (PB_Error == 0)
+                {
+                    position += 2;
+                    // Accepts a single character from '0' to 'O'. '0' to '9' give 0 to 9, and
+                    // subtracting 55 turns 'A' into 10 and 'O' into 24.
+                    if (Work_Buffer[position] < 48 || Work_Buffer[position] > 79)
+                    {
+                        PB_Error = 4;
+                    }
+                    else if (Work_Buffer[position] < 58)
+                    {
+                        Tmp_PB.event_type = (short)(Work_Buffer[position] - 48);
+                    }
+                    else
+                    {
+                        Tmp_PB.event_type = (short)(Work_Buffer[position] - 55);
+                    }
+                }
+
+                if (PB_Error == 0)
+                {
+                    position += 2;
+                    field = "";
+                    for (number = 0; number < 7; number++)
+                    {
+                        // The seven characters are stored as text without checking them; only the
+                        // '-' after them is checked.
+                        field += (char)Work_Buffer[position + number];
+                    }
+
+                    Tmp_PB.event_capcode = field;
+                    position += 7;
+                    if (Work_Buffer[position] != 45)
+                    {
+                        PB_Error = 5;
+                    }
+                }
+
+                if (PB_Error == 0)
+                {
+                    position++;
+                    if (Work_Buffer[position] < 48 || Work_Buffer[position] > 79)
+                    {
+                        PB_Error = 6;
+                    }
+                    else if (Work_Buffer[position] < 58)
+                    {
+                        Tmp_PB.device_model = (short)(Work_Buffer[position] - 48);
+                    }
+                    else
+                    {
+                        Tmp_PB.device_model = (short)(Work_Buffer[position] - 55);
+                    }
+                }
+
+                if (PB_Error == 0)
+                {
+                    position += 2;
+                    field = "";
+                    for (number = 0; number < 7; number++)
+                    {
+                        field += (char)Work_Buffer[position + number];
+                    }
+
+                    Tmp_PB.device_serial = field;
+                    position += 7;
+                    if (Work_Buffer[position] != 45)
+                    {
+                        PB_Error = 7;
+                    }
+                }
+
+                if (PB_Error == 0)
+                {
+                    position++;
+                    if (Work_Buffer[position] < 48 || Work_Buffer[position] > 79)
+                    {
+                        PB_Error = 8;
+                    }
+                    else if (Work_Buffer[position] < 58)
+                    {
+                        Tmp_PB.device_button = (short)(Work_Buffer[position] - 48);
+                    }
+                    else
+                    {
+                        Tmp_PB.device_button = (short)(Work_Buffer[position] - 55);
+                    }
+                }
+
+                if (PB_Error == 0)
+                {
+                    position += 2;
+                    if (Work_Buffer[position] < 48 || Work_Buffer[position] > 57)
+                    {
+                        PB_Error = 9;
+                    }
+                    else
+                    {
+                        Tmp_PB.device_aplan = (short)(Work_Buffer[position] - 48);
+                    }
+                }
+
+                if (PB_Error == 0)
+                {
+                    position += 2;
+                    data = "";
+                    for (var count = 0; count < 128; count++)
+                    {
+                        // The 128 data bytes are copied unchanged, and the record must then end
+                        // with '*'.
+                        data += (char)Work_Buffer[position];
+                        position++;
+                    }
+
+                    Tmp_PB.pb_data = data;
+                    if (Work_Buffer[position] != 42)
+                    {
+                        PB_Error = 10;
+                    }
+                }
+
+                if (PB_Error == 0)
+                {
+                    // Moves past the '*' so position lands on the next record's index digits.
+                    position++;
+                    ZenviNor.MainForm.PB_Database[entry] = Tmp_PB;
+                }
+
+                if (PB_Error > 0)
+                {
+                    // Setting entry to 200 ends the loop after the first bad record.
+                    entry = 200;
+                }
+            }
+
+            return;
+        }
+
+        PB_Error = 20;
+    }
+
+    private void buttonPBLoad_Click(object sender, EventArgs e)
+    {
+        openFileDialog1.InitialDirectory = "C:/Synetor/Database";
+        openFileDialog1.FileName = "";
+        openFileDialog1.Title = "Please select a device profile";
+        openFileDialog1.Filter = "All files (*.DBT) | *.DBT";
+        if (openFileDialog1.ShowDialog() == DialogResult.Cancel)
+        {
+            return;
+        }
+
+        var num = 0;
+        while (num < BUFFER_SIZE)
+        {
+            Work_Buffer[num] = 32;
+            num++;
+        }
+
+        // Cleared before the size check, since a value left over from an earlier failed load would
+        // make the check below report damage for a good file.
+        PB_Error = 0;
+        var fileStream = new System.IO.FileStream(openFileDialog1.FileName, System.IO.FileMode.Open);
+        var binaryReader = new System.IO.BinaryReader(fileStream);
+        if (fileStream.Length < BUFFER_SIZE)
+        {
+            PB_Error = 1;
+        }
+        else
+        {
+            binaryReader.Read(Work_Buffer, 0, BUFFER_SIZE);
+        }
+
+        binaryReader.Close();
+        fileStream.Close();
+        if (PB_Error > 0)
+        {
+            ZenviNor.MainForm.Status_Line = "Database file is damaged or corrupted!";
+            ZenviNor.MainForm.Delay_MS(10);
+            ZenviNor.MainForm.Status_Line = "";
+            return;
+        }
+
+        Decode_PB_Data();
+        if (PB_Error > 0)
+        {
+            ZenviNor.MainForm.Status_Line = "Database file is damaged or corrupted!";
+            ZenviNor.MainForm.Delay_MS(10);
+            ZenviNor.MainForm.Status_Line = "";
+            return;
+        }
+
+        ZenviNor.MainForm.Status_Line = "Database file loaded succefully!";
+        ZenviNor.MainForm.Delay_MS(10);
+        ZenviNor.MainForm.Configuration_Changed = 1;
+        ZenviNor.MainForm.Status_Line = "";
+    }
+
+    private void buttonPBDownload_Click(object sender, EventArgs e)
+    {
+        // Without an open serial port nothing is read and PB_Database is left unchanged.
+        if (ZenviNor.MainForm.SPort.IsOpen)
+        {
+            ZenviNor.MainForm.Status_Line = "Downloading Wireless Devices from VNS4400...";
+            short num = 1;
+            do
+            {
+                // Requests slots 1 to 199, the same range a file load fills. A slot is replaced
+                // only when exitFlag is 1 after the read; otherwise it keeps its previous
+                // contents.
+                ZenviNor.MainForm.ReadPanicButton(num);
+                if (ZenviNor.MainForm.exitFlag == 1)
+                {
+                    ZenviNor.MainForm.PB_Database[num] = ZenviNor.MainForm.Tmp_PB;
+                }
+
+                num = (short)(num + 1);
+            } while (num < 200);
+
+            ZenviNor.MainForm.Status_Line = "Download process successful!";
+            ZenviNor.MainForm.Delay_MS(10);
+            ZenviNor.MainForm.Status_Line = "";
+        }
+        else
+        {
+            ZenviNor.MainForm.Status_Line = "VNS4400 is not connected!";
+            ZenviNor.MainForm.Delay_MS(10);
+            ZenviNor.MainForm.Status_Line = "";
+        }
+
+        ZenviNor.MainForm.Status_Line = "";
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && components != null)
+        {
+            components.Dispose();
+        }
+
+        base.Dispose(disposing);
+    }
+
+    private void InitializeComponent()
+    {
+        buttonCancel = new System.Windows.Forms.Button();
+        buttonSMSLoad = new System.Windows.Forms.Button();
+        buttonSMSDownload = new System.Windows.Forms.Button();
+        openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
+        groupBox1 = new System.Windows.Forms.GroupBox();
+        groupBox2 = new System.Windows.Forms.GroupBox();
+        buttonPBDownload = new System.Windows.Forms.Button();
+        buttonPBLoad = new System.Windows.Forms.Button();
+        groupBox1.SuspendLayout();
+        groupBox2.SuspendLayout();
+        SuspendLayout();
+        buttonCancel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+        buttonCancel.Font = new System.Drawing.Font("Segoe UI", 9f, System.Drawing.FontStyle.Bold,
+            System.Drawing.GraphicsUnit.Point);
+        buttonCancel.ForeColor = System.Drawing.Color.DimGray;
+        buttonCancel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+        buttonCancel.Location = new System.Drawing.Point(139, 183);
+        buttonCancel.Name = "buttonCancel";
+        buttonCancel.Size = new System.Drawing.Size(100, 36);
+        buttonCancel.TabIndex = 36;
+        buttonCancel.Text = "EXIT";
+        buttonCancel.UseVisualStyleBackColor = true;
+        buttonCancel.Click += new System.EventHandler(buttonCancel_Click);
+        buttonSMSLoad.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+        buttonSMSLoad.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Bold,
+            System.Drawing.GraphicsUnit.Point);
+        buttonSMSLoad.ForeColor = System.Drawing.Color.DimGray;
+        buttonSMSLoad.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+        buttonSMSLoad.Location = new System.Drawing.Point(13, 31);
+        buttonSMSLoad.Name = "buttonSMSLoad";
+        buttonSMSLoad.Size = new System.Drawing.Size(130, 36);
+        buttonSMSLoad.TabIndex = 34;
+        buttonSMSLoad.Text = "LOAD";
+        buttonSMSLoad.UseVisualStyleBackColor = true;
+        buttonSMSLoad.Click += new System.EventHandler(buttonLoad_Click);
+        buttonSMSDownload.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+        buttonSMSDownload.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Bold,
+            System.Drawing.GraphicsUnit.Point);
+        buttonSMSDownload.ForeColor = System.Drawing.Color.DimGray;
+        buttonSMSDownload.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+        buttonSMSDownload.Location = new System.Drawing.Point(13, 88);
+        buttonSMSDownload.Name = "buttonSMSDownload";
+        buttonSMSDownload.Size = new System.Drawing.Size(130, 36);
+        buttonSMSDownload.TabIndex = 35;
+        buttonSMSDownload.Text = "DOWNLOAD FROM UNIT";
+        buttonSMSDownload.UseVisualStyleBackColor = true;
+        buttonSMSDownload.Click += new System.EventHandler(buttonSMSDownload_Click);
+        groupBox1.Controls.Add(buttonSMSDownload);
+        groupBox1.Controls.Add(buttonSMSLoad);
+        groupBox1.ForeColor = System.Drawing.Color.Gainsboro;
+        groupBox1.Location = new System.Drawing.Point(12, 12);
+        groupBox1.Name = "groupBox1";
+        groupBox1.Size = new System.Drawing.Size(160, 150);
+        groupBox1.TabIndex = 37;
+        groupBox1.TabStop = false;
+        groupBox1.Text = "SMS Database";
+        groupBox2.Controls.Add(buttonPBDownload);
+        groupBox2.Controls.Add(buttonPBLoad);
+        groupBox2.ForeColor = System.Drawing.Color.Gainsboro;
+        groupBox2.Location = new System.Drawing.Point(204, 12);
+        groupBox2.Name = "groupBox2";
+        groupBox2.Size = new System.Drawing.Size(160, 150);
+        groupBox2.TabIndex = 38;
+        groupBox2.TabStop = false;
+        groupBox2.Text = "Alert Triggers Database";
+        buttonPBDownload.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+        buttonPBDownload.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Bold,
+            System.Drawing.GraphicsUnit.Point);
+        buttonPBDownload.ForeColor = System.Drawing.Color.DimGray;
+        buttonPBDownload.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+        buttonPBDownload.Location = new System.Drawing.Point(15, 86);
+        buttonPBDownload.Name = "buttonPBDownload";
+        buttonPBDownload.Size = new System.Drawing.Size(130, 36);
+        buttonPBDownload.TabIndex = 37;
+        buttonPBDownload.Text = "DOWNLOAD FROM UNIT";
+        buttonPBDownload.UseVisualStyleBackColor = true;
+        buttonPBDownload.Click += new System.EventHandler(buttonPBDownload_Click);
+        buttonPBLoad.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+        buttonPBLoad.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Bold,
+            System.Drawing.GraphicsUnit.Point);
+        buttonPBLoad.ForeColor = System.Drawing.Color.DimGray;
+        buttonPBLoad.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+        buttonPBLoad.Location = new System.Drawing.Point(15, 29);
+        buttonPBLoad.Name = "buttonPBLoad";
+        buttonPBLoad.Size = new System.Drawing.Size(130, 36);
+        buttonPBLoad.TabIndex = 36;
+        buttonPBLoad.Text = "LOAD";
+        buttonPBLoad.UseVisualStyleBackColor = true;
+        buttonPBLoad.Click += new System.EventHandler(buttonPBLoad_Click);
+        AutoScaleDimensions = new System.Drawing.SizeF(7f, 15f);
+        AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        BackColor = System.Drawing.SystemColors.GrayText;
+        ClientSize = new System.Drawing.Size(380, 242);
+        Controls.Add(groupBox2);
+        Controls.Add(groupBox1);
+        Controls.Add(buttonCancel);
+        FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+        MaximizeBox = false;
+        MinimizeBox = false;
+        Name = "LoadForm";
+        StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+        Text = "Load Data";
+        Load += new System.EventHandler(LoadForm_Load);
+        groupBox1.ResumeLayout(false);
+        groupBox2.ResumeLayout(false);
+        ResumeLayout(false);
+    }
+}

@@ -1,0 +1,21 @@
+namespace ZenviNor
+{
+    /// <summary>
+    /// One grid row. ID holds the two-digit group number, for example "07".
+    /// </summary>
+    public class SMSgroups
+    {
+        public SMSgroups(string id, string name, string status)
+        {
+            ID = id;
+            Name = name;
+            Status = status;
+        }
+
+        public string Name { get; set; }
+
+        public string Status { get; set; }
+
+        public string ID { get; set; }
+    }
+}
