@@ -183,6 +183,7 @@ namespace ZenviNor
             textBoxCapcode.Name = "textBoxCapcode";
             textBoxCapcode.Size = new Size(82, 23);
             textBoxCapcode.TabIndex = 64;
+            textBoxCapcode.TextChanged += textBoxCapcode_TextChanged;
             // 
             // labelTimeout
             // 

@@ -62,6 +62,9 @@ public partial class LoadForm : Form
             num++;
         }
 
+        // Cleared before the size check, as the trigger load does, so an earlier failed load does
+        // not mark a good file as damaged.
+        SMS_Error = 0;
         var fileStream = new System.IO.FileStream(openFileDialog1.FileName, System.IO.FileMode.Open);
         var binaryReader = new System.IO.BinaryReader(fileStream);
         // Files shorter than 57000 bytes are rejected before reading. Longer files are accepted,
@@ -333,6 +336,123 @@ public partial class LoadForm : Form
         PB_Error = 20;
     }
 
+    /// <summary>
+    /// Parses the SMS database image: 199 member records of 65 bytes into SUB_Database slots 1 to
+    /// 199, then 99 group records of 32 bytes into Group_Database slots 1 to 99 (the layout of
+    /// SaveForm.Encode_SMS_Database). As in Decode_PB_Data, SMS_Error stays 0 on success, codes 1
+    /// to 9 name the first check that failed, 20 means the header did not match, and records
+    /// parsed before a failure stay.
+    /// </summary>
+    private unsafe void Decode_SMS_Data()
+    {
+        SMS_Error = 0;
+        if (Work_Buffer[0] != 68 || Work_Buffer[1] != 66 || Work_Buffer[2] != 83)
+        {
+            SMS_Error = 20;
+            return;
+        }
+
+        var position = 3;
+        for (var entry = 1; entry < 200 && SMS_Error == 0; entry++)
+        {
+            var member = new ZenviNor.MainForm.SMSSubscribers();
+            if (Read_Number(position, 3) != entry)
+            {
+                SMS_Error = 1;
+            }
+            else if (Read_Number(position + 4, 1) < 0)
+            {
+                SMS_Error = 2;
+            }
+            else if (Work_Buffer[position + 3] != 45 || Work_Buffer[position + 5] != 45 ||
+                     Work_Buffer[position + 16] != 45 || Work_Buffer[position + 43] != 45)
+            {
+                SMS_Error = 3;
+            }
+            else if (Work_Buffer[position + 64] != 42)
+            {
+                SMS_Error = 5;
+            }
+            else
+            {
+                member.status = (short)Read_Number(position + 4, 1);
+                member.phone = Read_Text(position + 6, ZenviNor.MainForm.MAX_SUB_PHONE_LENGTH);
+                member.name = Read_Text(position + 17, ZenviNor.MainForm.MAX_SUB_NAME_LENGTH);
+                for (var g = 0; g < ZenviNor.MainForm.MAX_GROUPS_PER_SUB; g++)
+                {
+                    var number = Read_Number(position + 44 + (2 * g), 2);
+                    if (number < 0)
+                    {
+                        SMS_Error = 4;
+                    }
+                    member.group[g] = (short)number;
+                }
+            }
+
+            if (SMS_Error == 0)
+            {
+                ZenviNor.MainForm.SUB_Database[entry] = member;
+                position += 65;
+            }
+        }
+
+        for (var entry = 1; entry < 100 && SMS_Error == 0; entry++)
+        {
+            if (Read_Number(position, 2) != entry)
+            {
+                SMS_Error = 6;
+            }
+            else if (Read_Number(position + 3, 1) < 0)
+            {
+                SMS_Error = 7;
+            }
+            else if (Work_Buffer[position + 2] != 45 || Work_Buffer[position + 4] != 45)
+            {
+                SMS_Error = 8;
+            }
+            else if (Work_Buffer[position + 31] != 42)
+            {
+                SMS_Error = 9;
+            }
+            else
+            {
+                ZenviNor.MainForm.Group_Database[entry].status = (short)Read_Number(position + 3, 1);
+                ZenviNor.MainForm.Group_Database[entry].name = Read_Text(position + 5, ZenviNor.MainForm.MAX_GROUP_NAME_LENGTH);
+                position += 32;
+            }
+        }
+    }
+
+    /// <summary>
+    /// The value of count ASCII digits at position, or -1 when any of them is not a digit.
+    /// </summary>
+    private int Read_Number(int position, int count)
+    {
+        var number = 0;
+        for (var i = position; i < position + count; i++)
+        {
+            if (Work_Buffer[i] < 48 || Work_Buffer[i] > 57)
+            {
+                return -1;
+            }
+
+            number = (number * 10) + Work_Buffer[i] - 48;
+        }
+
+        return number;
+    }
+
+    private string Read_Text(int position, int count)
+    {
+        var field = "";
+        for (var i = position; i < position + count; i++)
+        {
+            field += (char)Work_Buffer[i];
+        }
+
+        return field.Trim();
+    }
+
     private void buttonPBLoad_Click(object sender, EventArgs e)
     {
         openFileDialog1.InitialDirectory = "C:/Synetor/Database";
@@ -420,6 +540,44 @@ public partial class LoadForm : Form
             ZenviNor.MainForm.Status_Line = "VNS4400 is not connected!";
             ZenviNor.MainForm.Delay_MS(10);
             ZenviNor.MainForm.Status_Line = "";
+        }
+
+        ZenviNor.MainForm.Status_Line = "";
+    }
+
+    private void buttonSMSDownload_Click(object sender, EventArgs e)
+    {
+        // Members 1 to 199, then groups 1 to 99. A slot is replaced only when its read left
+        // exitFlag at 1, as in buttonPBDownload_Click.
+        if (ZenviNor.MainForm.SPort.IsOpen)
+        {
+            ZenviNor.MainForm.Status_Line = "Downloading SMS Members from unit...";
+            for (var num = 1; num < 200; num++)
+            {
+                ZenviNor.MainForm.GetSubscriberInfo(num);
+                if (ZenviNor.MainForm.exitFlag == 1)
+                {
+                    ZenviNor.MainForm.SUB_Database[num] = ZenviNor.MainForm.Tmp_Member;
+                }
+            }
+
+            ZenviNor.MainForm.Status_Line = "Downloading SMS Groups from unit...";
+            for (var num = 1; num < 100; num++)
+            {
+                ZenviNor.MainForm.GetSMSGroupInfo(num);
+                if (ZenviNor.MainForm.exitFlag == 1)
+                {
+                    ZenviNor.MainForm.Group_Database[num] = ZenviNor.MainForm.Tmp_Group;
+                }
+            }
+
+            ZenviNor.MainForm.Status_Line = "Download process successful!";
+            ZenviNor.MainForm.Delay_MS(10);
+        }
+        else
+        {
+            ZenviNor.MainForm.Status_Line = "Unit is not connected!";
+            ZenviNor.MainForm.Delay_MS(10);
         }
 
         ZenviNor.MainForm.Status_Line = "";

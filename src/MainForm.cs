@@ -401,6 +401,63 @@ namespace ZenviNor
                 { if (PortReply.Contains('*')) { exitFlag = 1; } else { exitFlag = 3; } }
             }
         }
+        /// <summary>
+        /// One member as "nnn-s-phone10-name26-" and ten two-digit group numbers (00 for none): the
+        /// unit's subscriber record and the member record of the .DBS file.
+        /// </summary>
+        public static unsafe string Member_Record(int subid)
+        {
+            SMSSubscribers member = SUB_Database[subid];
+            string tmpstr = subid.ToString().PadLeft(3, '0') + "-" + member.status.ToString() + "-";
+            tmpstr += member.phone.PadRight(MAX_SUB_PHONE_LENGTH, ' ').Substring(0, MAX_SUB_PHONE_LENGTH) + "-";
+            tmpstr += member.name.PadRight(MAX_SUB_NAME_LENGTH, ' ').Substring(0, MAX_SUB_NAME_LENGTH) + "-";
+            for (int g = 0; g < MAX_GROUPS_PER_SUB; g++) { tmpstr += member.group[g].ToString().PadLeft(2, '0'); }
+            return tmpstr;
+        }
+
+        //Request the subscriber information from the unit
+        public static unsafe void GetSubscriberInfo(int subid)
+        {
+            SPort.DiscardInBuffer();
+            SPort.Write("?SSI" + subid.ToString().PadLeft(3, '0') + '\r');
+            WaitForSerialResponse(3000);
+            if ((exitFlag == 1) && (PortReply.Length > 0))
+            {
+                if (PortReply.Contains('*') && (PortReply.IndexOf('*') > 67))
+                {
+                    SMSSubscriberInfo = PortReply.Substring(0, PortReply.IndexOf('*'));
+
+                    // The reply is the write with '!' for 'P': '-' at 7, status at 8, phone at
+                    // 10-19, name at 21-46 and the ten group numbers from 48.
+                    if ((SMSSubscriberInfo[0] == '!') && (SMSSubscriberInfo[7] == '-'))
+                    {
+                        Tmp_Member.status = (short)(SMSSubscriberInfo[8] - '0');
+                        Tmp_Member.phone = SMSSubscriberInfo.Substring(10, MAX_SUB_PHONE_LENGTH).Trim();
+                        Tmp_Member.name = SMSSubscriberInfo.Substring(21, MAX_SUB_NAME_LENGTH).Trim();
+                        for (int g = 0; g < MAX_GROUPS_PER_SUB; g++)
+                        {
+                            short.TryParse(SMSSubscriberInfo.Substring(48 + (2 * g), 2), out short group);
+                            Tmp_Member.group[g] = group;
+                        }
+                    }
+                }
+                else { exitFlag = 3; }
+            }
+        }
+
+        //Save SMS subscriber to the unit
+        public static void SaveSubscriberInfo(int subid)
+        {
+            SPort.DiscardInBuffer();
+            SPort.Write("PSSI" + Member_Record(subid) + '\r');
+            WaitForSerialResponse(3000);
+            if (exitFlag == 1)
+            {
+                if ((PortReply.Length > 0))
+                { if (PortReply.Contains('*')) { exitFlag = 1; } else { exitFlag = 3; } }
+            }
+        }
+
         //Read Event Record
         public static void ReadPanicButton(short pbid)
         {
@@ -549,6 +606,24 @@ namespace ZenviNor
             else { exitFlag = 4; }
         }
 
+        /// <summary>
+        /// The port settings of every probe: 115200 baud, 8N1, no handshake.
+        /// </summary>
+        public static void Set_Port(string portName)
+        {
+            SPort.PortName = portName;
+            SPort.Parity = Parity.None;
+            SPort.DataBits = 8;
+            // Mono does not implement this property and throws; the port is polled, so the probe
+            // goes on without it.
+            try { SPort.ReceivedBytesThreshold = 1; } catch (NotImplementedException) { }
+            SPort.StopBits = StopBits.One;
+            SPort.Handshake = Handshake.None;
+            SPort.BaudRate = 115200;
+            SPort.WriteTimeout = 3000;
+            SPort.ReadTimeout = 500;
+        }
+
         // Checks for prescense of a ZenviNor unit on a serial port
         public static void CheckForComPorts()
         {
@@ -566,23 +641,15 @@ namespace ZenviNor
             else
             {
                 c = 0;
-                // Tries each port in the order GetPortNames returns, at 115200 baud, 8N1, with no
-                // handshake. The first port that answers ?VM stays open, and c = 100 ends the
+                // Tries each port in the order GetPortNames returns, with Set_Port's settings. The
+                // first port that answers ?VM stays open, and c = 100 ends the
                 // loop.
                 do
                 {
                     if (ports[c] != null)
                     {
                         Port_Found = ports[c];
-                        SPort.PortName = ports[c];
-                        SPort.Parity = Parity.None;
-                        SPort.DataBits = 8;
-                        SPort.ReceivedBytesThreshold = 1;
-                        SPort.StopBits = StopBits.One;
-                        SPort.Handshake = Handshake.None;
-                        SPort.BaudRate = 115200;
-                        SPort.WriteTimeout = 3000;
-                        SPort.ReadTimeout = 500;
+                        Set_Port(ports[c]);
 
                         if (!(SPort.IsOpen))
                         {
@@ -660,6 +727,19 @@ namespace ZenviNor
                 Group_Database[i].name = "";
                 i++;
             } while (i < MAX_GROUPS);
+        }
+
+        private unsafe void Clear_SUB_Database()
+        {
+            short i = 0;
+            do
+            {
+                SUB_Database[i].status = 0;
+                SUB_Database[i].phone = "";
+                SUB_Database[i].name = "";
+                for (int g = 0; g < MAX_GROUPS_PER_SUB; g++) { SUB_Database[i].group[g] = 0; }
+                i++;
+            } while (i < MAX_SUBSCRIBERS);
         }
 
         //**************************** PHONEBOOK PB END ******************************************************

@@ -42,6 +42,47 @@ namespace ZenviNor {
       MemberGridView.Cursor = this.Cursor;
       }
 
+    /// <summary>
+    /// Members 1 to 199 fill Subarray 0 to 198, so grid row r shows member r + 1.
+    /// </summary>
+    private void Update_Subscribers_Table() {
+      for (int x = 1; x < MainForm.MAX_SUBSCRIBERS; x++) {
+        MainForm.Subarray[x - 1] = Member_Row(x);
+        }
+      MemberGridView.DataSource = MainForm.Subarray;
+      }
+
+    private static SMSsub Member_Row(int x) {
+      MainForm.SMSSubscribers member = MainForm.SUB_Database[x];
+      String status = (member.status == 0) ? "Disabled" : "Enabled";
+      return new SMSsub(x.ToString().PadLeft(3,'0'), member.phone, member.name, status, Group_List(x));
+      }
+
+    /// <summary>
+    /// The member's non-zero group numbers as two digits, comma separated, for example "02,05".
+    /// </summary>
+    public static unsafe String Group_List(int x) {
+      String groups = "";
+      for (int g = 0; g < MainForm.MAX_GROUPS_PER_SUB; g++) {
+        short number = MainForm.SUB_Database[x].group[g];
+        if (number > 0) {
+          groups += ((groups == "") ? "" : ",") + number.ToString().PadLeft(2,'0');
+          }
+        }
+      return groups;
+      }
+
+    private void MemberGridView_MouseDoubleClick(Object sender,MouseEventArgs e) {
+      // Set before the editor opens, because the editor reads it in its Load handler.
+      Member_ID = MemberGridView.CurrentCell.RowIndex + 1;
+      new SMSMemberEdit().ShowDialog();
+      if (Member_Info_Changed > 0) {
+        MainForm.Subarray[Member_ID - 1] = Member_Row(Member_ID);
+        Member_Info_Changed = 0;
+        MemberGridView.Refresh();
+        }
+      }
+
     private void buttonMembersMessage_Click(Object sender,EventArgs e) {
       //send an RS-232 message to the VNS4400 to send an  SMS text message
 

@@ -158,6 +158,36 @@ namespace ZenviNor
             }
         }
 
+        /// <summary>
+        /// Builds the SMS database file image in Disk_Buffer: the header "DBS", one 65-byte member
+        /// record (MainForm.Member_Record, then '*') for each slot from 1 to 199, then one 32-byte
+        /// group record "nn-s-name26*" for each group from 1 to 99. The rest stays as spaces.
+        /// </summary>
+        private void Encode_SMS_Database()
+        {
+            for (int a = 0; a < BUFFER_SIZE; a++)
+               Disk_Buffer[a] = 0x20;
+            Disk_Buffer_Index = 0;
+            Put_Text("DBS");
+            for (int a = 1; a < 200; a++)
+                Put_Text(MainForm.Member_Record(a) + "*");
+            for (int a = 1; a < 100; a++)
+            {
+                MainForm.SMSGroup group = MainForm.Group_Database[a];
+                Put_Text(a.ToString().PadLeft(2, '0') + "-" + group.status.ToString() + "-");
+                Put_Text(group.name.PadRight(MainForm.MAX_GROUP_NAME_LENGTH, ' ').Substring(0, MainForm.MAX_GROUP_NAME_LENGTH) + "*");
+            }
+        }
+
+        private void Put_Text(string str)
+        {
+            foreach (char ch in str)
+            {
+                Disk_Buffer[Disk_Buffer_Index] = (byte)ch;
+                Disk_Buffer_Index++;
+            }
+        }
+
         private void btSmsSave_Click(object sender, EventArgs e)
         {
             // The buffer is rebuilt before the dialog opens, so a cancelled save still overwrites
