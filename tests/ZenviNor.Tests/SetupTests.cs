@@ -1,0 +1,63 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ZenviNor.Tests
+{
+    public class SetupTests : ProgramTest
+    {
+        [Fact]
+        public void Load_ReadsEverySetupValue()
+        {
+            StartUnit();
+            Connect();
+            var setup = Open<SetupForm>();
+            Assert.Equal("12345678", Get<TextBox>(setup, "textBoxPassword").Text);
+            Assert.Equal("001", Get<TextBox>(setup, "textBoxAdmin").Text);
+            Assert.Equal(20, Get<ComboBox>(setup, "comboBoxFtext").Items.Count);
+            Assert.Equal(20, Get<ComboBox>(setup, "comboBoxCallers").Items.Count);
+            Assert.Equal(0, Get<ComboBox>(setup, "comboBoxGroupSize").SelectedIndex);
+            Assert.Equal("Online", Get<Label>(setup, "labelStatus1").Text);
+        }
+
+        [Fact]
+        public void EditTrigger_SavesPaddedKeyword_AndSendsIt()
+        {
+            StartUnit();
+            Connect();
+            var setup = Open<SetupForm>();
+            Get<ComboBox>(setup, "comboBoxFtext").SelectedIndex = 2;
+            Answer<FTEdit>(edit =>
+            {
+                Get<TextBox>(edit, "textBoxKeyword").Text = "FIRE";
+                Get<TextBox>(edit, "textBoxEvent").Text = "12";
+                Get<CheckBox>(edit, "checkBoxEnabled").Checked = true;
+                Click(edit, "buttonSave_Click");
+            });
+            Click(setup, "buttonEdit3_Click");
+
+            Assert.Equal("FIRE".PadRight(26), SetupForm.FreeTextDB[3].keyword);
+            Assert.Equal(4, SetupForm.FreeTextDB[3].keyword_length);
+            Assert.Equal("PFTK03-1-04-012-" + "FIRE".PadRight(26), UnitLog.Last());
+            Assert.StartsWith("03-Y-012 FIRE", (string)Get<ComboBox>(setup, "comboBoxFtext").Items[2]);
+
+            var again = Open<SetupForm>();
+            Assert.StartsWith("03-Y-012 FIRE", (string)Get<ComboBox>(again, "comboBoxFtext").Items[2]);
+        }
+
+        [Fact]
+        public void EditTrigger_Cancel_SendsNothing()
+        {
+            StartUnit();
+            Connect();
+            var setup = Open<SetupForm>();
+            Answer<FTEdit>(edit =>
+            {
+                Get<TextBox>(edit, "textBoxKeyword").Text = "SMOKE";
+                Click(edit, "buttonCancel_Click");
+            });
+            Click(setup, "buttonEdit3_Click");
+            Assert.DoesNotContain(UnitLog, line => line.StartsWith("PFTK"));
+        }
+    }
+}
