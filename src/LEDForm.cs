@@ -66,45 +66,7 @@ namespace ZenviNor
 
         private void textBoxCapcode_TextChanged(object sender, EventArgs e)
         {
-            string Value;
-            int Length;
-            int Invalid = 0;
-            int Digit = 0;
-
-            Value = textBoxCapcode.Text;
-
-            //Only allow 0 through 9 for the capcode
-            if (Value != "")
-            {
-                Length = Value.Length;
-                for (int Loop = 0; Loop < Length; Loop++)
-                {
-                    if ((Value[Loop] < 48) || (Value[Loop] > 57))
-                    {
-                        textBoxCapcode.Text = Value.Remove(Length - 1, 1);
-                        System.Media.SystemSounds.Beep.Play();
-                        Invalid = 1;
-                    }
-                }
-
-                //Check for all zeros and don't allow it
-                if ((Invalid == 0) && (Length == textBoxCapcode.MaxLength))
-                {
-                    for (int Loop = 0; Loop < Length; Loop++)
-                    {
-                        if (Value[Loop] == '0')
-                        {
-                            Digit++;
-                        }
-                    }
-
-                    if (Digit == Length)
-                    {
-                        textBoxCapcode.Text = Value.Remove(Length - 1, 1);
-                        System.Media.SystemSounds.Beep.Play();
-                    }
-                }
-            }
+            VoiceForm.Check_Capcode(textBoxCapcode);
         }
     }
 }

@@ -75,12 +75,21 @@ namespace ZenviNor
 
         private void textBoxCapcode_TextChanged(object sender, EventArgs e)
         {
+            Check_Capcode(textBoxCapcode);
+        }
+
+        /// <summary>
+        /// The capcode rule of BeaconForm, shared with LEDForm: digits only, and a full-length code
+        /// of zeros is refused. Setting Text raises the box's handler again on the shorter text.
+        /// </summary>
+        internal static void Check_Capcode(TextBox box)
+        {
             string Value;
             int Length;
             int Invalid = 0;
             int Digit = 0;
 
-            Value = textBoxCapcode.Text;
+            Value = box.Text;
 
             //Only allow 0 through 9 for the capcode
             if (Value != "")
@@ -90,14 +99,14 @@ namespace ZenviNor
                 {
                     if ((Value[Loop] < 48) || (Value[Loop] > 57))
                     {
-                        textBoxCapcode.Text = Value.Remove(Length - 1, 1);
+                        box.Text = Value.Remove(Length - 1, 1);
                         System.Media.SystemSounds.Beep.Play();
                         Invalid = 1;
                     }
                 }
 
                 //Check for all zeros and don't allow it
-                if ((Invalid == 0) && (Length == textBoxCapcode.MaxLength))
+                if ((Invalid == 0) && (Length == box.MaxLength))
                 {
                     for (int Loop = 0; Loop < Length; Loop++)
                     {
@@ -109,7 +118,7 @@ namespace ZenviNor
 
                     if (Digit == Length)
                     {
-                        textBoxCapcode.Text = Value.Remove(Length - 1, 1);
+                        box.Text = Value.Remove(Length - 1, 1);
                         System.Media.SystemSounds.Beep.Play();
                     }
                 }
