@@ -46,6 +46,29 @@ namespace ZenviNor.Tests
         }
 
         [Fact]
+        public void CallerAndPassword_AreSent_AndReadBack()
+        {
+            StartUnit();
+            Connect();
+            var setup = Open<SetupForm>();
+            Get<ComboBox>(setup, "comboBoxCallers").SelectedIndex = 4;
+            Answer<ACForm>(edit =>
+            {
+                Get<TextBox>(edit, "textBoxNumber").Text = "5559876543";
+                Click(edit, "buttonSave_Click");
+            });
+            Click(setup, "buttonEdit1_Click");
+            Get<TextBox>(setup, "textBoxPassword").Text = "abc";
+            Click(setup, "buttonEdit2_Click");
+            Assert.Contains("PSPN05-5559876543*", UnitLog);
+            Assert.Equal("PPASSabc     *", UnitLog.Last());
+
+            var again = Open<SetupForm>();
+            Assert.Equal("05-5559876543", (string)Get<ComboBox>(again, "comboBoxCallers").Items[4]);
+            Assert.Equal("abc", Get<TextBox>(again, "textBoxPassword").Text);
+        }
+
+        [Fact]
         public void EditTrigger_Cancel_SendsNothing()
         {
             StartUnit();
