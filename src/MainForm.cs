@@ -423,7 +423,7 @@ namespace ZenviNor
             WaitForSerialResponse(3000);
             if ((exitFlag == 1) && (PortReply.Length > 0))
             {
-                if (PortReply.Contains('*') && (PortReply.IndexOf('*') > 67))
+                if (PortReply.IndexOf('*') > 67)
                 {
                     SMSSubscriberInfo = PortReply.Substring(0, PortReply.IndexOf('*'));
 
