@@ -12,10 +12,10 @@ namespace ZenviNor
             Status = status;
         }
 
+        public string ID { get; set; }
+
         public string Name { get; set; }
 
         public string Status { get; set; }
-
-        public string ID { get; set; }
     }
 }

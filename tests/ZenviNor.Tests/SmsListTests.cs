@@ -65,6 +65,7 @@ namespace ZenviNor.Tests
             var list = Open<SMSGroupList>();
             list.Show();
             var grid = Get<DataGridView>(list, "GroupGridView");
+            Assert.Equal(new[] { "ID", "Name", "Status" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName));
             grid.CurrentCell = grid.Rows[1].Cells[0];
             Answer<SMSGroupEdit>(edit =>
             {
