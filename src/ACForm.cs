@@ -61,8 +61,9 @@ namespace ZenviNor
                     {
                         // Setting Text raises this handler again on the shortened text, which is
                         // checked anew.
-                        textBoxNumber.Text = tmpstr.Remove(len - 1, 1);
+                        textBoxNumber.Text = tmpstr.Remove(i, 1);
                         SystemSounds.Beep.Play();
+                        break;
                     }
                 }
             }

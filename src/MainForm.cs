@@ -363,12 +363,12 @@ namespace ZenviNor
             WaitForSerialResponse(3000);
             if ((exitFlag == 1) && (PortReply.Length > 0))
             {
-                if (PortReply.Contains('*') && (PortReply.Length > 10))
+                if (PortReply.IndexOf('*') > 34)
                 {
                     SMSGroupInfo = PortReply.Substring(0, PortReply.IndexOf('*'));
 
                     // Group replies follow the same layout: '!' at 0, '-' at 6, status at 7 and a
-                    // 26-character name from 9. At least 35 characters are needed.
+                    // 26-character name from 9. At least 35 characters are needed before the '*'.
                     if ((SMSGroupInfo[0] == '!') && (SMSGroupInfo[6] == '-'))
                     {
                         Tmp_Group.status = (short)(SMSGroupInfo[7] - '0');
@@ -475,7 +475,7 @@ namespace ZenviNor
 
             if ((exitFlag == 1) && (PortReply.Length > 0))
             {
-                if (PortReply.Contains('~') && (PortReply.Length > 10))
+                if (PortReply.IndexOf('~') > 162)
                 {
                     PBInfo = PortReply.Substring(0, PortReply.IndexOf('~'));
 
@@ -630,6 +630,7 @@ namespace ZenviNor
             string[] ports = SerialPort.GetPortNames();
             int c = 0;
 
+            if (ports.Length > Comports_Name.Length) { Comports_Name = new string[ports.Length]; }
             foreach (string ss in ports)
             { Comports_Name[c] = ss; c++; }
             Total_Comports = c;

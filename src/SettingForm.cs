@@ -18,6 +18,7 @@ namespace ZenviNor
             // The list is kept in MainForm the way CheckForComPorts keeps it.
             string[] ports = SerialPort.GetPortNames();
             int c = 0;
+            if (ports.Length > MainForm.Comports_Name.Length) { MainForm.Comports_Name = new string[ports.Length]; }
             foreach (string ss in ports)
             { MainForm.Comports_Name[c] = ss; c++; }
             MainForm.Total_Comports = c;

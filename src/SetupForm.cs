@@ -57,7 +57,7 @@ using System.Diagnostics.Eventing.Reader;
                     {
                         // The long reply uses fixed columns: IMEI 0–14, signal 15–21, number
                         // 23–32, status digit at 34.
-                        if (MainForm.PortReply.Length > 30)                   // status and number
+                        if (MainForm.PortReply.Length > 34)                   // status and number
                         {
                             MainForm.exitFlag = 1;
                             s = MainForm.PortReply.Substring(34, 1);                            
@@ -151,9 +151,9 @@ using System.Diagnostics.Eventing.Reader;
                         // lacks '*'.
                         if (MainForm.exitFlag == 1)
                         {
-                            // A reply of 10 characters or fewer changes neither loopCt nor
-                            // exitFlag, so the loop sends the same slot query again.
-                            if (MainForm.PortReply.Length > 10)
+                            // A reply too short for the 10-column number at offset 7 ends the
+                            // download as a failure.
+                            if (MainForm.PortReply.Length > 16)
                             {
                                 if (MainForm.PortReply.Contains('*'))
                                 {
@@ -171,6 +171,10 @@ using System.Diagnostics.Eventing.Reader;
                                 {
                                     MainForm.exitFlag = 3;
                                 }
+                            }
+                            else
+                            {
+                                MainForm.exitFlag = 3;
                             }
                         }
                         else
@@ -226,9 +230,9 @@ using System.Diagnostics.Eventing.Reader;
 
                     if (MainForm.exitFlag == 1)
                     {
-                        // A reply of 16 characters or fewer changes neither loopCt nor exitFlag,
-                        // so the loop sends the same slot query again.
-                        if (MainForm.PortReply.Length > 16)
+                        // A reply too short for the keyword at 16-41 ends the download as a
+                        // failure.
+                        if (MainForm.PortReply.Length > 41)
                         {
                             if (MainForm.PortReply.Contains('*'))
                             {
@@ -265,6 +269,10 @@ using System.Diagnostics.Eventing.Reader;
                             {
                                 MainForm.exitFlag = 3;
                             }
+                        }
+                        else
+                        {
+                            MainForm.exitFlag = 3;
                         }
                     }
                     else
@@ -604,11 +612,11 @@ using System.Diagnostics.Eventing.Reader;
             Get_Password();                                         // get password
             Get_Admin();                                            // get administrator
             Load_Ftext_Data();                                      // get free text triggers
-            comboBoxFtext.SelectedIndex = 0;                        // put buffers in defualt position
+            if (comboBoxFtext.Items.Count > 0) { comboBoxFtext.SelectedIndex = 0; }     // put buffers in defualt position
             // This must follow Load_Ftext_Data. Load_Phone_Numbers_Data only asks the unit if the
             // exitFlag left by that call is still 1.
             Load_Phone_Numbers_Data();                              // get authorized callers 
-            comboBoxCallers.SelectedIndex = 0;                      // put buffers in default position
+            if (comboBoxCallers.Items.Count > 0) { comboBoxCallers.SelectedIndex = 0; } // put buffers in default position
             // The rows are set to 0 before reading, so a failed read still leaves "No Delay" and
             // "Unlimited" selected.
             comboBoxGroupDelay.SelectedIndex = 0;                   // default
@@ -1129,11 +1137,12 @@ using System.Diagnostics.Eventing.Reader;
                     if (s[i] < '0' || s[i] > '9')
                     {
                         // Assigning Text raises TextChanged again, so the shortened string is
-                        // checked once more by a nested call of this handler. The last character
-                        // is dropped, which is the offending one when input is typed at the end.
-                        textBoxAdmin.Text = s.Remove(n - 1, 1);
+                        // checked once more by a nested call of this handler. The offending
+                        // character is dropped, wherever it was typed or pasted.
+                        textBoxAdmin.Text = s.Remove(i, 1);
                         System.Media.SystemSounds.Beep.Play();
                         badchar = 1;
+                        break;
                     }
                     else if (s[0] > '1')
                     {                                       // limit first digit to 0 or 1

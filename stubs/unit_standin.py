@@ -3,7 +3,7 @@
 # It answers the unit's serial commands on a pseudo-terminal reached through a link (default
 # /dev/ttyACM0), keeps what P... commands write in memory, and logs every command it gets.
 # Usage: python3 stubs/unit_standin.py [--link PATH] [--log FILE] [--serial N] [--rx D] [--tx D]
-#        [--firmware TEXT] [--register UNIT,BUTTON,MODEL] [--register-delay SECONDS]
+#        [--firmware TEXT] [--register UNIT,BUTTON,MODEL] [--register-delay SECONDS] [--lte REPLY]
 # Prints "READY <link>" on stdout once the link exists; stops on SIGTERM or SIGINT.
 import argparse
 import os
@@ -24,6 +24,7 @@ p.add_argument("--tx", default="5")
 p.add_argument("--firmware", default="2.10")
 p.add_argument("--register", default="1234567,2,3", help="UNIT,BUTTON,MODEL")
 p.add_argument("--register-delay", type=float, default=1.5)
+p.add_argument("--lte", default="356938035643809-75dBm -5551234567-7*", help="reply to GSMS")
 args = p.parse_args()
 
 reg = args.register.split(",")
@@ -73,7 +74,7 @@ def answer(cmd):
         reg_due = None
         return "*"
     if cmd == "GSMS":
-        return "356938035643809-75dBm -5551234567-7*"
+        return args.lte
     if cmd.startswith("!SMS-"):
         return "SMS QUEUED FOR SEND*"
     if cmd.startswith("IP11A"):

@@ -121,9 +121,11 @@ namespace ZenviNor.Tests
             Assert.Contains("PSSI001-1-5551234567-" + "Ann Lee".PadRight(26) + "-02050000000000000000", UnitLog);
             Assert.Contains("PSGI02-1-" + "Staff".PadRight(26), UnitLog);
 
+            SendToUnit("PSGI03-1-Short");
             Restart();
             Click(new LoadForm(), "buttonSMSDownload_Click");
             AssertSmsDatabase();
+            Assert.Equal("", MainForm.Group_Database[3].name);
         }
 
         [Fact]
@@ -138,9 +140,11 @@ namespace ZenviNor.Tests
             };
             Click(new SaveForm(), "btPBUpload_Click");
             Assert.Equal(199, UnitLog.Count(line => line.StartsWith("PWDI")));
+            SendToUnit("PWDI005-1-0");
 
             Restart();
             Click(new LoadForm(), "buttonPBDownload_Click");
+            Assert.Equal("", MainForm.PB_Database[5].pb_data);
             Assert.Equal(4, MainForm.PB_Database[3].device_model);
             Assert.Equal(6, MainForm.PB_Database[3].device_button);
             Assert.Equal("0000042", MainForm.PB_Database[3].event_capcode);

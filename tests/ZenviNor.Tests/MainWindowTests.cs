@@ -1,3 +1,5 @@
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -27,6 +29,22 @@ namespace ZenviNor.Tests
             Click(Main, "buttonConnect_Click");
             Assert.False(MainForm.SPort.IsOpen);
             Assert.Equal("CONNECT", Get<Button>(Main, "buttonConnect").Text);
+        }
+
+        [Fact]
+        public void Connect_AmongMorePortsThanTen_FindsTheUnit()
+        {
+            StartUnit();
+            var links = Enumerable.Range(90, 11).Select(n => "/dev/ttyUSB" + n).ToArray();
+            try
+            {
+                foreach (var link in links) { System.Diagnostics.Process.Start("ln", "-s /nonexistent " + link).WaitForExit(); }
+                Connect();
+            }
+            finally
+            {
+                foreach (var link in links) { File.Delete(link); }
+            }
         }
 
         [Fact]

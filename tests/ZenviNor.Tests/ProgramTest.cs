@@ -74,6 +74,13 @@ namespace ZenviNor.Tests
             Assert.True(MainForm.SPort.IsOpen);
         }
 
+        /// <summary>Sends one command to the stand-in as it is, e.g. to store a short record.</summary>
+        protected static void SendToUnit(string command)
+        {
+            MainForm.SPort.Write(command + "\r");
+            MainForm.WaitForSerialResponse(3000);
+        }
+
         protected static object Call(object target, string name, params object[] args)
         {
             var method = target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);

@@ -54,7 +54,7 @@ namespace ZenviNor.Tests
             Get<ComboBox>(setup, "comboBoxCallers").SelectedIndex = 4;
             Answer<ACForm>(edit =>
             {
-                Get<TextBox>(edit, "textBoxNumber").Text = "5559876543";
+                Get<TextBox>(edit, "textBoxNumber").Text = "55598x76543";
                 Click(edit, "buttonSave_Click");
             });
             Click(setup, "buttonEdit1_Click");
@@ -66,6 +66,24 @@ namespace ZenviNor.Tests
             var again = Open<SetupForm>();
             Assert.Equal("05-5559876543", (string)Get<ComboBox>(again, "comboBoxCallers").Items[4]);
             Assert.Equal("abc", Get<TextBox>(again, "textBoxPassword").Text);
+        }
+
+        [Fact]
+        public void Load_ShortReplies_EndTheDownloads()
+        {
+            StartUnit("--lte \"356938035643809-75dBm -55512-7*\"");
+            Connect();
+            SendToUnit("PFTK01-1-05-012-FIRE");
+            var setup = Open<SetupForm>();
+            Assert.Empty(Get<ComboBox>(setup, "comboBoxFtext").Items);
+            Assert.Empty(Get<ComboBox>(setup, "comboBoxCallers").Items);
+            Assert.Equal("Connecting...", Get<Label>(setup, "labelStatus1").Text);
+
+            SendToUnit("PFTK01-1-05-012-" + "FIRE".PadRight(26));
+            SendToUnit("PSPN03-555*");
+            setup = Open<SetupForm>();
+            Assert.Equal(20, Get<ComboBox>(setup, "comboBoxFtext").Items.Count);
+            Assert.Equal(2, Get<ComboBox>(setup, "comboBoxCallers").Items.Count);
         }
 
         [Fact]
