@@ -65,21 +65,27 @@ public partial class LoadForm : Form
         // Cleared before the size check, as the trigger load does, so an earlier failed load does
         // not mark a good file as damaged.
         SMS_Error = 0;
-        var fileStream = new System.IO.FileStream(openFileDialog1.FileName, System.IO.FileMode.Open);
-        var binaryReader = new System.IO.BinaryReader(fileStream);
-        // Files shorter than 57000 bytes are rejected before reading. Longer files are accepted,
-        // and only their first 57000 bytes are read.
-        if (fileStream.Length < BUFFER_SIZE)
+        // A file that cannot be opened or read, such as one locked by another program, counts as
+        // damaged; the stream is released either way.
+        try
         {
-            SMS_Error = 1;
+            using (var fileStream = new System.IO.FileStream(openFileDialog1.FileName, System.IO.FileMode.Open))
+            using (var binaryReader = new System.IO.BinaryReader(fileStream))
+            {
+                // Files shorter than 57000 bytes are rejected before reading. Longer files are
+                // accepted, and only their first 57000 bytes are read.
+                if (fileStream.Length < BUFFER_SIZE)
+                {
+                    SMS_Error = 1;
+                }
+                else
+                {
+                    binaryReader.Read(Work_Buffer, 0, BUFFER_SIZE);
+                }
+            }
         }
-        else
-        {
-            binaryReader.Read(Work_Buffer, 0, BUFFER_SIZE);
-        }
-
-        binaryReader.Close();
-        fileStream.Close();
+        catch (System.IO.IOException) { SMS_Error = 1; }
+        catch (UnauthorizedAccessException) { SMS_Error = 1; }
         if (SMS_Error > 0)
         {
             ZenviNor.MainForm.Status_Line = "Database file is damaged or corrupted!";
@@ -115,7 +121,6 @@ public partial class LoadForm : Form
 
     private void LoadForm_Load(object sender, EventArgs e)
     {
-        InitializeComponent();
         ZenviNor.MainForm.Configuration_Changed = 0;
     }
 
@@ -474,19 +479,25 @@ public partial class LoadForm : Form
         // Cleared before the size check, since a value left over from an earlier failed load would
         // make the check below report damage for a good file.
         PB_Error = 0;
-        var fileStream = new System.IO.FileStream(openFileDialog1.FileName, System.IO.FileMode.Open);
-        var binaryReader = new System.IO.BinaryReader(fileStream);
-        if (fileStream.Length < BUFFER_SIZE)
+        // A file that cannot be opened or read, such as one locked by another program, counts as
+        // damaged; the stream is released either way.
+        try
         {
-            PB_Error = 1;
+            using (var fileStream = new System.IO.FileStream(openFileDialog1.FileName, System.IO.FileMode.Open))
+            using (var binaryReader = new System.IO.BinaryReader(fileStream))
+            {
+                if (fileStream.Length < BUFFER_SIZE)
+                {
+                    PB_Error = 1;
+                }
+                else
+                {
+                    binaryReader.Read(Work_Buffer, 0, BUFFER_SIZE);
+                }
+            }
         }
-        else
-        {
-            binaryReader.Read(Work_Buffer, 0, BUFFER_SIZE);
-        }
-
-        binaryReader.Close();
-        fileStream.Close();
+        catch (System.IO.IOException) { PB_Error = 1; }
+        catch (UnauthorizedAccessException) { PB_Error = 1; }
         if (PB_Error > 0)
         {
             ZenviNor.MainForm.Status_Line = "Database file is damaged or corrupted!";

@@ -150,6 +150,7 @@ namespace ZenviNor
             this.Name = "SaveForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Save Data";
+            this.Load += new System.EventHandler(this.SaveForm_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox2.ResumeLayout(false);
             this.ResumeLayout(false);

@@ -204,29 +204,38 @@ namespace ZenviNor
             if (saveFileDialog1.ShowDialog() != System.Windows.Forms.DialogResult.Cancel)
             {
               string fname = saveFileDialog1.FileName;
-              // Both branches write the full BUFFER_SIZE bytes from the start of the file.
-              if (!File.Exists(fname))
+              // Both branches write the full BUFFER_SIZE bytes from the start of the file. A file
+              // that cannot be written, such as one locked by another program, shows a failure.
+              try
               {
-                FileStream outStream = new FileStream(fname, FileMode.Create);
-                BinaryWriter so = new BinaryWriter(outStream);
-                so.Write(Disk_Buffer, 0, BUFFER_SIZE);
-                so.Close();
-                outStream.Close();
+                if (!File.Exists(fname))
+                {
+                  using (FileStream outStream = new FileStream(fname, FileMode.Create))
+                  using (BinaryWriter so = new BinaryWriter(outStream))
+                    so.Write(Disk_Buffer, 0, BUFFER_SIZE);
+                }
+                else
+                {
+                  using (FileStream outStream = new FileStream(fname, FileMode.Truncate))
+                  using (BinaryWriter so = new BinaryWriter(outStream))
+                    so.Write(Disk_Buffer, 0, BUFFER_SIZE);
+                }
               }
-              else
-              {
-                  FileStream outStream = new FileStream(fname, FileMode.Open);
-                  BinaryWriter so = new BinaryWriter(outStream);
-                  so.Write(Disk_Buffer, 0, BUFFER_SIZE);
-                  so.Close();
-                  outStream.Close();
-              }
+              catch (IOException) { Save_Failed(); }
+              catch (UnauthorizedAccessException) { Save_Failed(); }
             }
         }
 
         private void buttonCancel_Click(object sender, EventArgs e)
         {
             this.Close();
+        }
+
+        private static void Save_Failed()
+        {
+            MainForm.Status_Line = "Database file could not be saved!";
+            MainForm.Delay_MS(10);
+            MainForm.Status_Line = "";
         }
 
         private void btSmsUpload_Click(object sender, EventArgs e)
@@ -306,22 +315,23 @@ namespace ZenviNor
             if (saveFileDialog1.ShowDialog() != System.Windows.Forms.DialogResult.Cancel)
             {
                 string fname = saveFileDialog1.FileName;
-                if (!File.Exists(fname))
+                try
                 {
-                    FileStream outStream = new FileStream(fname, FileMode.Create);
-                    BinaryWriter so = new BinaryWriter(outStream);
-                    so.Write(Disk_Buffer, 0, BUFFER_SIZE);
-                    so.Close();
-                    outStream.Close();
+                    if (!File.Exists(fname))
+                    {
+                        using (FileStream outStream = new FileStream(fname, FileMode.Create))
+                        using (BinaryWriter so = new BinaryWriter(outStream))
+                            so.Write(Disk_Buffer, 0, BUFFER_SIZE);
+                    }
+                    else
+                    {
+                        using (FileStream outStream = new FileStream(fname, FileMode.Truncate))
+                        using (BinaryWriter so = new BinaryWriter(outStream))
+                            so.Write(Disk_Buffer, 0, BUFFER_SIZE);
+                    }
                 }
-                else
-                {
-                    FileStream outStream = new FileStream(fname, FileMode.Open);
-                    BinaryWriter so = new BinaryWriter(outStream);
-                    so.Write(Disk_Buffer, 0, BUFFER_SIZE);
-                    so.Close();
-                    outStream.Close();
-                }
+                catch (IOException) { Save_Failed(); }
+                catch (UnauthorizedAccessException) { Save_Failed(); }
             }
         }
 

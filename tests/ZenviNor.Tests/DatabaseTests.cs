@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ZenviNor.Tests
@@ -63,6 +65,32 @@ namespace ZenviNor.Tests
             SetSmsDatabase();
             var load = Reload("Encode_SMS_Database", "Decode_SMS_Data");
             Assert.Equal(0, Get<int>(load, "SMS_Error"));
+            AssertSmsDatabase();
+        }
+
+        [Fact]
+        public void SmsFile_SaveAndLoadButtons_AfterShortAndLockedFiles()
+        {
+            var good = Path.GetTempFileName() + ".DBS";
+            var bad = Path.GetTempFileName();
+            File.WriteAllText(bad, "DBS");
+            SetSmsDatabase();
+            var save = new SaveForm();
+            ChooseFile(Get<SaveFileDialog>(save, "saveFileDialog1"), good);
+            Click(save, "btSmsSave_Click");
+            Restart();
+
+            var load = new LoadForm();
+            ChooseFile(Get<OpenFileDialog>(load, "openFileDialog1"), bad);
+            Click(load, "buttonLoad_Click");
+            using (new FileStream(good, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            {
+                ChooseFile(Get<OpenFileDialog>(load, "openFileDialog1"), good);
+                Click(load, "buttonLoad_Click");
+            }
+            Assert.Equal("", MainForm.SUB_Database[1].phone);
+            ChooseFile(Get<OpenFileDialog>(load, "openFileDialog1"), good);
+            Click(load, "buttonLoad_Click");
             AssertSmsDatabase();
         }
 

@@ -110,6 +110,24 @@ namespace ZenviNor.Tests
             timer.Start();
         }
 
+        /// <summary>
+        /// Types a path into the form's next file dialog and presses its Open or Save button, from a
+        /// timer that ticks inside its modal loop (the fields are Mono's own dialog's).
+        /// </summary>
+        protected static void ChooseFile(FileDialog dialog, string path)
+        {
+            FieldInfo Field(string name) => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                if (!((Form)Field("form").GetValue(dialog)).Visible) { return; }
+                timer.Stop();
+                ((ComboBox)Field("fileNameComboBox").GetValue(dialog)).Text = path;
+                ((Button)Field("openSaveButton").GetValue(dialog)).PerformClick();
+            };
+            timer.Start();
+        }
+
         /// <summary>A loaded form, as its dialog opens it.</summary>
         protected static T Open<T>() where T : Form, new()
         {
