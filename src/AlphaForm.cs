@@ -130,9 +130,10 @@ namespace ZenviNor
                 {
                     if ((tmpstr[i] < '0') || (tmpstr[i] > '9'))
                     {
-                        textBoxCapcode.Text = tmpstr.Remove(len - 1, 1);
+                        textBoxCapcode.Text = tmpstr.Remove(i, 1);
                         SystemSounds.Beep.Play();
                         errpoint = 1;
+                        break;
                     }
                 }
 

@@ -170,9 +170,10 @@ namespace ZenviNor
 				{
 					if ((Value[Loop] < 48) || (Value[Loop] > 57))
 					{
-						textBoxCapcode.Text = Value.Remove(Length - 1, 1);
+						textBoxCapcode.Text = Value.Remove(Loop, 1);
 						System.Media.SystemSounds.Beep.Play();	
 						Invalid = 1;
+						break;
 					}
 				}
 
@@ -215,11 +216,12 @@ namespace ZenviNor
 				{
 					if ((Value[Loop] < 48) || (Value[Loop] > 57))
 					{
-						// Drops the last character, taking it as the one just typed. Assigning
-						// Text raises this handler again, which re-checks the shorter value.
-						textBoxTimeout.Text = Value.Remove(Length - 1, 1);
+						// Drops the offending character. Assigning Text raises this handler
+						// again, which re-checks the shorter value.
+						textBoxTimeout.Text = Value.Remove(Loop, 1);
 						System.Media.SystemSounds.Beep.Play();
 						Invalid = 1;
+						break;
 					}
 				}
 

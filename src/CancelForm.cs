@@ -283,9 +283,10 @@ public class CancelForm : Form
 			{
 				if (text[i] < '0' || text[i] > '9')
 				{
-					textBoxCapcode.Text = text.Remove(length - 1, 1);
+					textBoxCapcode.Text = text.Remove(i, 1);
 					SystemSounds.Beep.Play();
 					num = 1;
+					break;
 				}
 			}
 			// The all-zero check only runs once all 7 characters are entered. Shortening the text

@@ -66,7 +66,7 @@ namespace ZenviNor
                 {
                     // Setting Text raises this handler again on the shortened text, which is
                     // checked anew.
-                    textBoxEvent.Text = tmpstr.Remove(len - 1, 1);
+                    textBoxEvent.Text = tmpstr.Remove(i, 1);
                     SystemSounds.Beep.Play();
                     return;
                 }

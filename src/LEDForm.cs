@@ -61,7 +61,8 @@ namespace ZenviNor
         private void Encode_Message()
         {
             LED_Capcode = textBoxCapcode.Text;
-            LED_Data = "WS" + Settings + textBoxMessage.Text + "*";
+            // A line break would end the unit's command early, so it is sent as a space.
+            LED_Data = "WS" + Settings + textBoxMessage.Text.Replace("\r\n", " ").Replace('\r', ' ') + "*";
         }
 
         private void textBoxCapcode_TextChanged(object sender, EventArgs e)

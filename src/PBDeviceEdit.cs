@@ -494,6 +494,7 @@ namespace ZenviNor
       LEDForm.LED_Data = "WS011006000050000120*";
       BeaconForm.Beacon_Capcode = "";
       BeaconForm.Beacon_Data = "ST116000600*";
+      PBDeviceEdit.SMS_Group_Member = 0;
       if (MainForm.Tmp_PB.event_type == 1 || MainForm.Tmp_PB.event_type == 2)
       {
         PBDeviceEdit.SMS_Group_Member = MainForm.Tmp_PB.event_type;
@@ -970,9 +971,10 @@ namespace ZenviNor
         {
           if (text[i] < '0' || text[i] > '9')
           {
-            this.textBoxUnitcode.Text = text.Remove(num - 1, 1);
+            this.textBoxUnitcode.Text = text.Remove(i, 1);
             SystemSounds.Beep.Play();
             num2 = 1;
+            break;
           }
         }
         if (num2 == 0 && num == this.textBoxUnitcode.MaxLength)

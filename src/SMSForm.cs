@@ -165,7 +165,8 @@ namespace ZenviNor
 
                     // The group test must come first, because a group body also has '-' at
                     // position 3. Phone text never starts with 'G', since only digits are
-                    // accepted.
+                    // accepted. A private message carries capcode 0001000, so a three-digit
+                    // phone number is not taken for a member.
                     if (Body[0] == 'G')
                     {
                         //G00-xxx
@@ -186,7 +187,7 @@ namespace ZenviNor
 
                         this.comboBoxGroup.SelectedIndex = Tmp_Group_ID;
                     }
-                    else if (Body.Length > 3 && Body[3] == '-')
+                    else if (Body.Length > 3 && Body[3] == '-' && Tmp_PB1.event_capcode != "0001000")
                     {
                         //ddd-xxxxx
                         this.SG_Changed = 2;
@@ -214,10 +215,10 @@ namespace ZenviNor
                         this.SG_Changed = 1;
                         this.chkPrivate.Checked = true;
 
-                        // Splits at the first '-', and index > 0 demands a non-empty number. For
-                        // example, "123456-Hi" gives phone "123456" and message "Hi".
+                        // Splits at the first '-'. For example, "123456-Hi" gives phone "123456"
+                        // and message "Hi", and "-Hi" an empty phone and message "Hi".
                         int index = Body.IndexOf('-');
-                        if (index > 0)
+                        if (index >= 0)
                         {
                             a_idx = Body.Length;
                             this.textBoxPhone.Text = Body.Substring(0, index);
@@ -294,7 +295,8 @@ namespace ZenviNor
                 }
                 //SMS-GXX-
                 //SMS-xxxx-
-                ret_msg += this.textBoxMessage.Text;
+                // A line break would end the unit's command early, so it is sent as a space.
+                ret_msg += this.textBoxMessage.Text.Replace("\r\n", " ").Replace('\r', ' ');
                 // The longest body is 5 + 12 + 1 + 96 = 114 characters, so padding to 128 never
                 // truncates.
                 Tmp_PB1.pb_data = ret_msg.PadRight(128, ' ');
@@ -313,13 +315,14 @@ namespace ZenviNor
                 phone_number_length = Phone_no.Length;
                 for (m_idx = 0; m_idx < phone_number_length; m_idx++)
                 {
-                    // Each non-digit drops the final character. Setting Text raises this handler
-                    // again, which rechecks the shortened value.
+                    // A non-digit is dropped. Setting Text raises this handler again, which
+                    // rechecks the shortened value.
                     if ((Phone_no[m_idx] < '0') || (Phone_no[m_idx] > '9'))
                     {
-                        this.textBoxPhone.Text = Phone_no.Remove(phone_number_length-1, 1);
+                        this.textBoxPhone.Text = Phone_no.Remove(m_idx, 1);
                         System.Media.SystemSounds.Beep.Play();
                         error_flag = 1;
+                        break;
                     }
                 }
                 // A full-length number made only of zeros is rejected the same way.

@@ -99,7 +99,7 @@ namespace ZenviNor
                 {
                     // Setting Text raises this handler again on the shortened text, which is
                     // checked anew.
-                    textBoxPhone.Text = tmpstr.Remove(len - 1, 1);
+                    textBoxPhone.Text = tmpstr.Remove(i, 1);
                     SystemSounds.Beep.Play();
                     return;
                 }

@@ -99,9 +99,10 @@ namespace ZenviNor
                 {
                     if ((Value[Loop] < 48) || (Value[Loop] > 57))
                     {
-                        box.Text = Value.Remove(Length - 1, 1);
+                        box.Text = Value.Remove(Loop, 1);
                         System.Media.SystemSounds.Beep.Play();
                         Invalid = 1;
+                        break;
                     }
                 }
 
