@@ -197,7 +197,7 @@ namespace ZenviNor
             MaximizeBox = false;
             MinimizeBox = false;
             Name = "SMSGroupEdit";
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.Manual;
             Text = "SMS Group Edit";
             Load += new EventHandler(SMSGroupEdit_Load);
             ResumeLayout(false);

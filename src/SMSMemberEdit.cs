@@ -268,7 +268,7 @@ namespace ZenviNor
             MaximizeBox = false;
             MinimizeBox = false;
             Name = "SMSMemberEdit";
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.Manual;
             Text = "SMS Member Edit";
             Load += new EventHandler(SMSMemberEdit_Load);
             ResumeLayout(false);

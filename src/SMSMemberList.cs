@@ -97,6 +97,7 @@ namespace ZenviNor {
           // ShowDialog blocks until the dialog closes. An empty Text_Message means nothing is
           // sent.
           message.ShowDialog();
+          message.Dispose();
           if (SMSMessage.Text_Message != "") {
 
             //send message:
@@ -107,8 +108,9 @@ namespace ZenviNor {
             // command.
             MainForm.SPort.DiscardInBuffer();
 
-            // Example: "!SMS-005-Hello" followed by a carriage return.
-            String message_string = "!SMS-" + row_string + "-" + SMSMessage.Text_Message;
+            // Example: "!SMS-005-Hello" followed by a carriage return. A line break in the text
+            // would end the command early, so it is sent as a space.
+            String message_string = "!SMS-" + row_string + "-" + SMSMessage.Text_Message.Replace("\r\n", " ").Replace('\r', ' ');
             MainForm.SPort.Write(message_string + "\r");
             MainForm.WaitForSerialResponse(3000);   
             

@@ -39,8 +39,8 @@ namespace ZenviNor.Tests
             var row = MainForm.Subarray[6];
             Assert.Equal(new[] { "007", "5551234567", "Ann Lee", "Enabled", "02,05" }, new[] { row.ID, row.Phone, row.Name, row.Status, row.Groups });
 
-            SendMessage(list, "buttonMembersMessage_Click", "hello");
-            Assert.Equal("!SMS-006-hello", UnitLog.Last());
+            SendMessage(list, "buttonMembersMessage_Click", "hello\r\nthere");
+            Assert.Equal("!SMS-006-hello there", UnitLog.Last());
             list.Close();
         }
 
