@@ -65,11 +65,11 @@ public partial class LoadForm : Form
         // Cleared before the size check, as the trigger load does, so an earlier failed load does
         // not mark a good file as damaged.
         SMS_Error = 0;
-        // A file that cannot be opened or read, such as one locked by another program, counts as
-        // damaged; the stream is released either way.
+        // The file is opened for reading only. A file that cannot be opened or read, such as one
+        // locked by another program, counts as damaged; the stream is released either way.
         try
         {
-            using (var fileStream = new System.IO.FileStream(openFileDialog1.FileName, System.IO.FileMode.Open))
+            using (var fileStream = new System.IO.FileStream(openFileDialog1.FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
             using (var binaryReader = new System.IO.BinaryReader(fileStream))
             {
                 // Files shorter than 57000 bytes are rejected before reading. Longer files are
@@ -479,11 +479,11 @@ public partial class LoadForm : Form
         // Cleared before the size check, since a value left over from an earlier failed load would
         // make the check below report damage for a good file.
         PB_Error = 0;
-        // A file that cannot be opened or read, such as one locked by another program, counts as
-        // damaged; the stream is released either way.
+        // The file is opened for reading only. A file that cannot be opened or read, such as one
+        // locked by another program, counts as damaged; the stream is released either way.
         try
         {
-            using (var fileStream = new System.IO.FileStream(openFileDialog1.FileName, System.IO.FileMode.Open))
+            using (var fileStream = new System.IO.FileStream(openFileDialog1.FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
             using (var binaryReader = new System.IO.BinaryReader(fileStream))
             {
                 if (fileStream.Length < BUFFER_SIZE)
