@@ -902,7 +902,8 @@ using System.Diagnostics.Eventing.Reader;
         {
             // The dialog is opened with no arguments. These statics are set before it opens, and
             // AN_Changed is read after it closes, so the unit is written only if the dialog sets
-            // AN_Changed to 1.
+            // AN_Changed to 1. With no callers read there is no row to edit.
+            if (comboBoxCallers.SelectedIndex < 0) { return; }
             AN_Changed = 0;
             AN_Selected_Index = comboBoxCallers.SelectedIndex;      // 0-20
             ACForm aCForm = new ACForm();                                          // calls child page
@@ -933,7 +934,9 @@ using System.Diagnostics.Eventing.Reader;
         private void buttonEdit3_Click(object sender, EventArgs e)
         {
             // The same pattern applies here: FT_Changed is cleared before ShowDialog, and only a
-            // value of 1 afterwards leads to an upload.
+            // value of 1 afterwards leads to an upload. With no triggers read there is no row to
+            // edit.
+            if (comboBoxFtext.SelectedIndex < 0) { return; }
             FT_Changed = 0;
             FT_Selected_Index = comboBoxFtext.SelectedIndex;                    // 0-20
             FTEdit fTEdit = new FTEdit();                                       // calls child page

@@ -78,6 +78,8 @@ namespace ZenviNor.Tests
             Assert.Empty(Get<ComboBox>(setup, "comboBoxFtext").Items);
             Assert.Empty(Get<ComboBox>(setup, "comboBoxCallers").Items);
             Assert.Equal("Connecting...", Get<Label>(setup, "labelStatus1").Text);
+            Click(setup, "buttonEdit1_Click");
+            Click(setup, "buttonEdit3_Click");
 
             SendToUnit("PFTK01-1-05-012-" + "FIRE".PadRight(26));
             SendToUnit("PSPN03-555*");
