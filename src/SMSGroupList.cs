@@ -91,8 +91,8 @@ namespace ZenviNor
                         // Drop stale input so only the reply to this frame is read.
                         MainForm.SPort.DiscardInBuffer();
                         // The frame is "!SMS-G", two digits, "-", the text, then a carriage
-                        // return. A line break in the text is sent as a space.
-                        string msglbl = "!SMS-G" + grp + "-" + SMSMessage.Text_Message.Replace("\r\n", " ").Replace('\r', ' ');
+                        // return.
+                        string msglbl = "!SMS-G" + grp + "-" + SMSMessage.Text_Message;
                         MainForm.SPort.Write(msglbl + "\r");
                         MainForm.WaitForSerialResponse(3000);
                         // Only a reply longer than 18 characters is checked. If it has no '*',

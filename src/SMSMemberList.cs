@@ -108,9 +108,8 @@ namespace ZenviNor {
             // command.
             MainForm.SPort.DiscardInBuffer();
 
-            // Example: "!SMS-005-Hello" followed by a carriage return. A line break in the text
-            // would end the command early, so it is sent as a space.
-            String message_string = "!SMS-" + row_string + "-" + SMSMessage.Text_Message.Replace("\r\n", " ").Replace('\r', ' ');
+            // Example: "!SMS-005-Hello" followed by a carriage return.
+            String message_string = "!SMS-" + row_string + "-" + SMSMessage.Text_Message;
             MainForm.SPort.Write(message_string + "\r");
             MainForm.WaitForSerialResponse(3000);   
             

@@ -10,8 +10,9 @@ namespace ZenviNor {
       }
 
     private void buttonSend_Click(Object sender,EventArgs e) {
-      // The text box limits input to 128 characters.
-      Text_Message= textBoxMessage.Text;
+      // The text box limits input to 128 characters. A line break would end the unit's command
+      // early, so it is sent as a space.
+      Text_Message= textBoxMessage.Text.Replace("\r\n", " ").Replace('\r', ' ');
       this.Close();
       }
 
