@@ -75,7 +75,7 @@ namespace ZenviNor
             textBoxNumber.Name = "textBoxNumber";
             textBoxNumber.Size = new System.Drawing.Size(118, 23);
             textBoxNumber.TabIndex = 65;
-            textBoxNumber.TextChanged += new System.EventHandler(textBoxFtext_TextChanged);
+            textBoxNumber.TextChanged += new System.EventHandler(textBoxNumber_TextChanged);
             // 
             // labelID
             // 

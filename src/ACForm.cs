@@ -42,7 +42,7 @@ namespace ZenviNor
             textBoxNumber.Text = "";
         }
 
-        private void textBoxFtext_TextChanged(object sender, EventArgs e)
+        private void textBoxNumber_TextChanged(object sender, EventArgs e)
         {
             SetupForm.AN_Changed = 1;
 

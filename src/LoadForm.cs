@@ -42,7 +42,7 @@ public partial class LoadForm : Form
         ZenviNor.MainForm.Configuration_Changed = 0;
     }
 
-    private void buttonLoad_Click(object sender, EventArgs e)
+    private void buttonSMSLoad_Click(object sender, EventArgs e)
     {
         openFileDialog1.InitialDirectory = "C:/Synetor/Database";
         openFileDialog1.FileName = "";
@@ -640,7 +640,7 @@ public partial class LoadForm : Form
         buttonSMSLoad.TabIndex = 34;
         buttonSMSLoad.Text = "LOAD";
         buttonSMSLoad.UseVisualStyleBackColor = true;
-        buttonSMSLoad.Click += new System.EventHandler(buttonLoad_Click);
+        buttonSMSLoad.Click += new System.EventHandler(buttonSMSLoad_Click);
         buttonSMSDownload.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
         buttonSMSDownload.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Bold,
             System.Drawing.GraphicsUnit.Point);

@@ -927,7 +927,7 @@ namespace ZenviNor
             else { Status_Line = "VNS4400 is not connected!"; Delay_MS(10); Status_Line = ""; }
         }
         //------------ SMS BOOK  ----------------------------
-        private void buttonSMSdatabase(object sender, EventArgs e)
+        private void buttonSmsDatabase_Click(object sender, EventArgs e)
         {
             Get_Form_Location();
             buttonSmsDatabase.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
@@ -941,7 +941,7 @@ namespace ZenviNor
         {
         }
 
-        private void buttonGroupDatabase_Click_1(object sender, EventArgs e)
+        private void buttonGroupDatabase_Click(object sender, EventArgs e)
         {
             Get_Form_Location();
             buttonGroupDatabase.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
@@ -1046,7 +1046,7 @@ namespace ZenviNor
             this.buttonGroupDatabase.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
             this.buttonGroupDatabase.Name = "buttonGroupDatabase";
             this.buttonGroupDatabase.UseVisualStyleBackColor = false;
-            this.buttonGroupDatabase.Click += new System.EventHandler(this.buttonGroupDatabase_Click_1);
+            this.buttonGroupDatabase.Click += new System.EventHandler(this.buttonGroupDatabase_Click);
             // 
             // buttonConnect
             // 
@@ -1098,7 +1098,7 @@ namespace ZenviNor
             this.buttonSmsDatabase.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
             this.buttonSmsDatabase.Name = "buttonSmsDatabase";
             this.buttonSmsDatabase.UseVisualStyleBackColor = false;
-            this.buttonSmsDatabase.Click += new System.EventHandler(this.buttonSMSdatabase);
+            this.buttonSmsDatabase.Click += new System.EventHandler(this.buttonSmsDatabase_Click);
             // 
             // buttonSave
             // 

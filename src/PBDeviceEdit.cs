@@ -1001,11 +1001,11 @@ namespace ZenviNor
     {
       // The result is taken back only when the SMS editor reports a change. The returned
       // event_type becomes SMS_Group_Member, so later ticks of the SMS box keep that group.
-      SMSForm.Tmp_PB1 = MainForm.Tmp_PB;
+      SMSForm.Tmp_PB = MainForm.Tmp_PB;
       new SMSForm().ShowDialog();
       if (MainForm.Configuration_Changed == 1)
       {
-        MainForm.Tmp_PB = SMSForm.Tmp_PB1;
+        MainForm.Tmp_PB = SMSForm.Tmp_PB;
         PBDeviceEdit.SMS_Group_Member = MainForm.Tmp_PB.event_type;
         this.Refresh_Screen();
       }

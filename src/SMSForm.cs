@@ -16,7 +16,7 @@ namespace ZenviNor
         /// Must hold a button with non-null pb_data before the form loads, because Decode_Message
         /// reads it and Save writes back into it.
         /// </summary>
-        public static MainForm.PanicButton Tmp_PB1;
+        public static MainForm.PanicButton Tmp_PB;
         private IContainer components;
         private TextBox textBoxPhone;
         private TextBox textBoxMessage;
@@ -38,14 +38,14 @@ namespace ZenviNor
         {
             this.InitializeComponent();
         }
-        private void chkSingle_CheckedChanged(object sender, EventArgs e)
+        private void chkPrivate_CheckedChanged(object sender, EventArgs e)
         {
             if (SG_Changed == 0 && Decode_Flag == 0)
             {
                 SG_Changed = 1;
             }
         }
-        private void chkSubscriber_CheckedChanged(object sender, EventArgs e)
+        private void chkMember_CheckedChanged(object sender, EventArgs e)
         {
             if (SG_Changed == 0 && Decode_Flag == 0)
             {
@@ -149,11 +149,11 @@ namespace ZenviNor
             int a_idx;
             string msg = "";
             string Body;
-            string Template_sms = Tmp_PB1.pb_data.TrimEnd();
+            string Template_sms = Tmp_PB.pb_data.TrimEnd();
 
             if (Template_sms.Length > 5)
             {
-                msg=Tmp_PB1.pb_data.Substring(0,5);
+                msg=Tmp_PB.pb_data.Substring(0,5);
 
                 // Layout is "!SMS-" + body, trimmed of the 128-column space padding. Anything of
                 // five characters or fewer resets to member mode, while a longer text without the
@@ -161,7 +161,7 @@ namespace ZenviNor
                 if (msg == "!SMS-")
                 {
                     a_idx = Template_sms.Length;
-                    Body = Tmp_PB1.pb_data.Substring(5, a_idx - 5);
+                    Body = Tmp_PB.pb_data.Substring(5, a_idx - 5);
 
                     // The group test must come first, because a group body also has '-' at
                     // position 3. Phone text never starts with 'G', since only digits are
@@ -187,7 +187,7 @@ namespace ZenviNor
 
                         this.comboBoxGroup.SelectedIndex = Tmp_Group_ID;
                     }
-                    else if (Body.Length > 3 && Body[3] == '-' && Tmp_PB1.event_capcode != "0001000")
+                    else if (Body.Length > 3 && Body[3] == '-' && Tmp_PB.event_capcode != "0001000")
                     {
                         //ddd-xxxxx
                         this.SG_Changed = 2;
@@ -270,8 +270,8 @@ namespace ZenviNor
                     sel_code = (this.comboBoxGroup.SelectedIndex + 1).ToString().PadLeft(2, '0');
                     idx_str=(this.comboBoxGroup.SelectedIndex).ToString().PadLeft(2,'0');
 
-                    Tmp_PB1.event_type = 2;
-                    Tmp_PB1.event_capcode = "00000" + sel_code;
+                    Tmp_PB.event_type = 2;
+                    Tmp_PB.event_capcode = "00000" + sel_code;
                     ret_msg += idx_str;
                     ret_msg += "-";
                 }
@@ -280,15 +280,15 @@ namespace ZenviNor
                     sel_code = (this.comboBoxMembers.SelectedIndex + 1).ToString().PadLeft(3, '0');
                     idx_str=(this.comboBoxMembers.SelectedIndex).ToString().PadLeft(3,'0');
 
-                    Tmp_PB1.event_type = 1;
-                    Tmp_PB1.event_capcode = "0000" + sel_code;
+                    Tmp_PB.event_type = 1;
+                    Tmp_PB.event_capcode = "0000" + sel_code;
                     ret_msg += idx_str;
                     ret_msg += "-";
                 }
                 else
                 {
-                    Tmp_PB1.event_type = 1;
-                    Tmp_PB1.event_capcode = "0001000";
+                    Tmp_PB.event_type = 1;
+                    Tmp_PB.event_capcode = "0001000";
                   
                     ret_msg += this.textBoxPhone.Text;
                     ret_msg += "-";
@@ -299,7 +299,7 @@ namespace ZenviNor
                 ret_msg += this.textBoxMessage.Text.Replace("\r\n", " ").Replace('\r', ' ');
                 // The longest body is 5 + 12 + 1 + 96 = 114 characters, so padding to 128 never
                 // truncates.
-                Tmp_PB1.pb_data = ret_msg.PadRight(128, ' ');
+                Tmp_PB.pb_data = ret_msg.PadRight(128, ' ');
             }
         }
         private void textBoxPhone_TextChanged(object sender, EventArgs e)
@@ -344,7 +344,7 @@ namespace ZenviNor
                 }
             }
         }
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBoxMembers_SelectedIndexChanged(object sender, EventArgs e)
         {
         }
         private void labelSingleGroup_Click(object sender, EventArgs e)
@@ -451,7 +451,7 @@ namespace ZenviNor
             this.chkMember.TabIndex = 40;
             this.chkMember.Text = "Member";
             this.chkMember.UseVisualStyleBackColor = true;
-            this.chkMember.CheckedChanged += new System.EventHandler(this.chkSubscriber_CheckedChanged);
+            this.chkMember.CheckedChanged += new System.EventHandler(this.chkMember_CheckedChanged);
             // 
             // comboBoxMembers
             // 
@@ -464,7 +464,7 @@ namespace ZenviNor
             this.comboBoxMembers.Name = "comboBoxMembers";
             this.comboBoxMembers.Size = new System.Drawing.Size(121, 23);
             this.comboBoxMembers.TabIndex = 40;
-            this.comboBoxMembers.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.comboBoxMembers.SelectedIndexChanged += new System.EventHandler(this.comboBoxMembers_SelectedIndexChanged);
             // 
             // chkGroup
             // 
@@ -491,7 +491,7 @@ namespace ZenviNor
             this.chkPrivate.TabIndex = 2;
             this.chkPrivate.Text = "Private";
             this.chkPrivate.UseVisualStyleBackColor = true;
-            this.chkPrivate.CheckedChanged += new System.EventHandler(this.chkSingle_CheckedChanged);
+            this.chkPrivate.CheckedChanged += new System.EventHandler(this.chkPrivate_CheckedChanged);
             // 
             // labelPhone
             // 

@@ -34,14 +34,14 @@ namespace ZenviNor.Tests
         [Fact]
         public void SmsEvent_PrivateThreeDigitNumber_RoundTripsThroughItsForm()
         {
-            SMSForm.Tmp_PB1 = new MainForm.PanicButton { event_capcode = "", pb_data = "" };
+            SMSForm.Tmp_PB = new MainForm.PanicButton { event_capcode = "", pb_data = "" };
             var sms = Open<SMSForm>();
             Get<CheckBox>(sms, "chkMember").Checked = false;
             Get<CheckBox>(sms, "chkPrivate").Checked = true;
             Get<TextBox>(sms, "textBoxPhone").Text = "9x11";
             Get<TextBox>(sms, "textBoxMessage").Text = "help\r\nnow";
             Click(sms, "buttonSave_Click");
-            Assert.Equal("!SMS-911-help now", SMSForm.Tmp_PB1.pb_data.TrimEnd());
+            Assert.Equal("!SMS-911-help now", SMSForm.Tmp_PB.pb_data.TrimEnd());
 
             sms = Open<SMSForm>();
             Assert.True(Get<CheckBox>(sms, "chkPrivate").Checked);

@@ -82,15 +82,15 @@ namespace ZenviNor.Tests
 
             var load = new LoadForm();
             ChooseFile(Get<OpenFileDialog>(load, "openFileDialog1"), bad);
-            Click(load, "buttonLoad_Click");
+            Click(load, "buttonSMSLoad_Click");
             using (new FileStream(good, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
             {
                 ChooseFile(Get<OpenFileDialog>(load, "openFileDialog1"), good);
-                Click(load, "buttonLoad_Click");
+                Click(load, "buttonSMSLoad_Click");
             }
             Assert.Equal("", MainForm.SUB_Database[1].phone);
             ChooseFile(Get<OpenFileDialog>(load, "openFileDialog1"), good);
-            Click(load, "buttonLoad_Click");
+            Click(load, "buttonSMSLoad_Click");
             AssertSmsDatabase();
         }
 
