@@ -22,7 +22,7 @@ namespace ZenviNor
 
         // Settings Screen Variables
         static public Authorized_Number[] AuthorizedDB = new Authorized_Number[21]; 
-        public const short MAX_ATHORIZED_NUMBERS = 21;
+        public const short MAX_AUTHORIZED_NUMBERS = 21;
         static public string SMS_Password = "";
         static public short Password_Changed = 0;
         static public short Admin_Changed = 0;
@@ -76,9 +76,9 @@ namespace ZenviNor
             labelLTEIMI = new Label();
             labelLTENumber = new Label();
             labelLTEStatus = new Label();
-            buttonEdit3 = new Button();
-            buttonEdit1 = new Button();
-            buttonEdit2 = new Button();
+            buttonTriggerEdit = new Button();
+            buttonCallerEdit = new Button();
+            buttonPasswordUpdate = new Button();
             groupBox2 = new GroupBox();
             comboBoxGroupSize = new ComboBox();
             comboBoxGroupDelay = new ComboBox();
@@ -280,50 +280,50 @@ namespace ZenviNor
             labelLTEStatus.TabIndex = 61;
             labelLTEStatus.Text = "Status:";
             // 
-            // buttonEdit3
+            // buttonTriggerEdit
             // 
-            buttonEdit3.BackgroundImageLayout = ImageLayout.Stretch;
-            buttonEdit3.Font = new Font("Segoe UI", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            buttonEdit3.ImeMode = ImeMode.NoControl;
-            buttonEdit3.Location = new Point(334, 114);
-            buttonEdit3.Name = "buttonEdit3";
-            buttonEdit3.Size = new Size(71, 26);
-            buttonEdit3.TabIndex = 79;
-            buttonEdit3.Text = "Edit";
-            buttonEdit3.UseVisualStyleBackColor = true;
-            buttonEdit3.Click += buttonEdit3_Click;
+            buttonTriggerEdit.BackgroundImageLayout = ImageLayout.Stretch;
+            buttonTriggerEdit.Font = new Font("Segoe UI", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            buttonTriggerEdit.ImeMode = ImeMode.NoControl;
+            buttonTriggerEdit.Location = new Point(334, 114);
+            buttonTriggerEdit.Name = "buttonTriggerEdit";
+            buttonTriggerEdit.Size = new Size(71, 26);
+            buttonTriggerEdit.TabIndex = 79;
+            buttonTriggerEdit.Text = "Edit";
+            buttonTriggerEdit.UseVisualStyleBackColor = true;
+            buttonTriggerEdit.Click += buttonTriggerEdit_Click;
             // 
-            // buttonEdit1
+            // buttonCallerEdit
             // 
-            buttonEdit1.BackgroundImageLayout = ImageLayout.Stretch;
-            buttonEdit1.Font = new Font("Segoe UI", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            buttonEdit1.ImeMode = ImeMode.NoControl;
-            buttonEdit1.Location = new Point(257, 28);
-            buttonEdit1.Name = "buttonEdit1";
-            buttonEdit1.Size = new Size(71, 26);
-            buttonEdit1.TabIndex = 80;
-            buttonEdit1.Text = "Edit";
-            buttonEdit1.UseVisualStyleBackColor = true;
-            buttonEdit1.Click += buttonEdit1_Click;
+            buttonCallerEdit.BackgroundImageLayout = ImageLayout.Stretch;
+            buttonCallerEdit.Font = new Font("Segoe UI", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            buttonCallerEdit.ImeMode = ImeMode.NoControl;
+            buttonCallerEdit.Location = new Point(257, 28);
+            buttonCallerEdit.Name = "buttonCallerEdit";
+            buttonCallerEdit.Size = new Size(71, 26);
+            buttonCallerEdit.TabIndex = 80;
+            buttonCallerEdit.Text = "Edit";
+            buttonCallerEdit.UseVisualStyleBackColor = true;
+            buttonCallerEdit.Click += buttonCallerEdit_Click;
             // 
-            // buttonEdit2
+            // buttonPasswordUpdate
             // 
-            buttonEdit2.BackgroundImageLayout = ImageLayout.Stretch;
-            buttonEdit2.Font = new Font("Segoe UI", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            buttonEdit2.ImeMode = ImeMode.NoControl;
-            buttonEdit2.Location = new Point(190, 70);
-            buttonEdit2.Name = "buttonEdit2";
-            buttonEdit2.Size = new Size(71, 26);
-            buttonEdit2.TabIndex = 81;
-            buttonEdit2.Text = "Update";
-            buttonEdit2.UseVisualStyleBackColor = true;
-            buttonEdit2.Click += buttonEdit2_Click;
+            buttonPasswordUpdate.BackgroundImageLayout = ImageLayout.Stretch;
+            buttonPasswordUpdate.Font = new Font("Segoe UI", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            buttonPasswordUpdate.ImeMode = ImeMode.NoControl;
+            buttonPasswordUpdate.Location = new Point(190, 70);
+            buttonPasswordUpdate.Name = "buttonPasswordUpdate";
+            buttonPasswordUpdate.Size = new Size(71, 26);
+            buttonPasswordUpdate.TabIndex = 81;
+            buttonPasswordUpdate.Text = "Update";
+            buttonPasswordUpdate.UseVisualStyleBackColor = true;
+            buttonPasswordUpdate.Click += buttonPasswordUpdate_Click;
             // 
             // groupBox2
             // 
-            groupBox2.Controls.Add(buttonEdit2);
-            groupBox2.Controls.Add(buttonEdit1);
-            groupBox2.Controls.Add(buttonEdit3);
+            groupBox2.Controls.Add(buttonPasswordUpdate);
+            groupBox2.Controls.Add(buttonCallerEdit);
+            groupBox2.Controls.Add(buttonTriggerEdit);
             groupBox2.Controls.Add(label2);
             groupBox2.Controls.Add(comboBoxFtext);
             groupBox2.Controls.Add(label1);
@@ -486,9 +486,9 @@ namespace ZenviNor
         private Label labelNumber1;
         private Label labelStatus1;
         private Button buttonRefresh;
-        private Button buttonEdit3;
-        private Button buttonEdit1;
-        private Button buttonEdit2;
+        private Button buttonTriggerEdit;
+        private Button buttonCallerEdit;
+        private Button buttonPasswordUpdate;
         private GroupBox groupBox2;
         private ComboBox comboBoxGroupSize;
         private ComboBox comboBoxGroupDelay;

@@ -182,7 +182,7 @@ using System.Diagnostics.Eventing.Reader;
                             MainForm.exitFlag = 2;
                         }
                     }
-                    while ((loopCt < MAX_ATHORIZED_NUMBERS) && (MainForm.exitFlag == 1));
+                    while ((loopCt < MAX_AUTHORIZED_NUMBERS) && (MainForm.exitFlag == 1));
                 }
                 if (MainForm.exitFlag > 1)
                 {
@@ -898,7 +898,7 @@ using System.Diagnostics.Eventing.Reader;
 
         // EVENT EDIT AUTHORIZED PHONE NUMBERS KEYPAD
 
-        private void buttonEdit1_Click(object sender, EventArgs e)
+        private void buttonCallerEdit_Click(object sender, EventArgs e)
         {
             // The dialog is opened with no arguments. These statics are set before it opens, and
             // AN_Changed is read after it closes, so the unit is written only if the dialog sets
@@ -918,7 +918,7 @@ using System.Diagnostics.Eventing.Reader;
 
         // EVENT UPDATE PASSWORD
 
-        private void buttonEdit2_Click(object sender, EventArgs e)
+        private void buttonPasswordUpdate_Click(object sender, EventArgs e)
         {
             // Because loading also sets Password_Changed, this test does not skip the first press
             // after the form opens.
@@ -931,7 +931,7 @@ using System.Diagnostics.Eventing.Reader;
 
         // EVENT EDIT FREE EXT TRIGGERS
 
-        private void buttonEdit3_Click(object sender, EventArgs e)
+        private void buttonTriggerEdit_Click(object sender, EventArgs e)
         {
             // The same pattern applies here: FT_Changed is cleared before ShowDialog, and only a
             // value of 1 afterwards leads to an upload. With no triggers read there is no row to

@@ -34,7 +34,7 @@ namespace ZenviNor.Tests
                 Get<CheckBox>(edit, "checkBoxEnabled").Checked = true;
                 Click(edit, "buttonSave_Click");
             });
-            Click(setup, "buttonEdit3_Click");
+            Click(setup, "buttonTriggerEdit_Click");
 
             Assert.Equal("FIRE".PadRight(26), SetupForm.FreeTextDB[3].keyword);
             Assert.Equal(4, SetupForm.FreeTextDB[3].keyword_length);
@@ -57,9 +57,9 @@ namespace ZenviNor.Tests
                 Get<TextBox>(edit, "textBoxNumber").Text = "55598x76543";
                 Click(edit, "buttonSave_Click");
             });
-            Click(setup, "buttonEdit1_Click");
+            Click(setup, "buttonCallerEdit_Click");
             Get<TextBox>(setup, "textBoxPassword").Text = "abc";
-            Click(setup, "buttonEdit2_Click");
+            Click(setup, "buttonPasswordUpdate_Click");
             Assert.Contains("PSPN05-5559876543*", UnitLog);
             Assert.Equal("PPASSabc     *", UnitLog.Last());
 
@@ -78,8 +78,8 @@ namespace ZenviNor.Tests
             Assert.Empty(Get<ComboBox>(setup, "comboBoxFtext").Items);
             Assert.Empty(Get<ComboBox>(setup, "comboBoxCallers").Items);
             Assert.Equal("Connecting...", Get<Label>(setup, "labelStatus1").Text);
-            Click(setup, "buttonEdit1_Click");
-            Click(setup, "buttonEdit3_Click");
+            Click(setup, "buttonCallerEdit_Click");
+            Click(setup, "buttonTriggerEdit_Click");
 
             SendToUnit("PFTK01-1-05-012-" + "FIRE".PadRight(26));
             SendToUnit("PSPN03-555*");
@@ -99,7 +99,7 @@ namespace ZenviNor.Tests
                 Get<TextBox>(edit, "textBoxKeyword").Text = "SMOKE";
                 Click(edit, "buttonCancel_Click");
             });
-            Click(setup, "buttonEdit3_Click");
+            Click(setup, "buttonTriggerEdit_Click");
             Assert.DoesNotContain(UnitLog, line => line.StartsWith("PFTK"));
         }
     }
