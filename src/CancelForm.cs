@@ -273,8 +273,8 @@ public class CancelForm : Form
 	{
 		string text = "";
 		int length = 0;
-		int num = 0;
-		int num2 = 0;
+		int invalid = 0;
+		int zeros = 0;
 		text = textBoxCapcode.Text;
 		if (text != "")
 		{
@@ -285,25 +285,25 @@ public class CancelForm : Form
 				{
 					textBoxCapcode.Text = text.Remove(i, 1);
 					SystemSounds.Beep.Play();
-					num = 1;
+					invalid = 1;
 					break;
 				}
 			}
 			// The all-zero check only runs once all 7 characters are entered. Shortening the text
 			// raises this event again, e.g. "0000000" becomes "000000".
-			if (num != 0 || length != textBoxCapcode.MaxLength)
+			if (invalid != 0 || length != textBoxCapcode.MaxLength)
 			{
 				return;
 			}
-			num2 = 0;
+			zeros = 0;
 			for (int j = 0; j < length; j++)
 			{
 				if (text[j] == '0')
 				{
-					num2++;
+					zeros++;
 				}
 			}
-			if (num2 == length)
+			if (zeros == length)
 			{
 				textBoxCapcode.Text = text.Remove(length - 1, 1);
 				SystemSounds.Beep.Play();

@@ -55,11 +55,11 @@ public partial class LoadForm : Form
 
         // Fills the buffer with spaces so no bytes from an earlier load remain before the new
         // read.
-        var num = 0;
-        while (num < BUFFER_SIZE)
+        var index = 0;
+        while (index < BUFFER_SIZE)
         {
-            Work_Buffer[num] = 32;
-            num++;
+            Work_Buffer[index] = 32;
+            index++;
         }
 
         // Cleared before the size check, as the trigger load does, so an earlier failed load does
@@ -469,11 +469,11 @@ public partial class LoadForm : Form
             return;
         }
 
-        var num = 0;
-        while (num < BUFFER_SIZE)
+        var index = 0;
+        while (index < BUFFER_SIZE)
         {
-            Work_Buffer[num] = 32;
-            num++;
+            Work_Buffer[index] = 32;
+            index++;
         }
 
         // Cleared before the size check, since a value left over from an earlier failed load would
@@ -527,20 +527,20 @@ public partial class LoadForm : Form
         if (ZenviNor.MainForm.SPort.IsOpen)
         {
             ZenviNor.MainForm.Status_Line = "Downloading Wireless Devices from VNS4400...";
-            short num = 1;
+            short entry = 1;
             do
             {
                 // Requests slots 1 to 199, the same range a file load fills. A slot is replaced
                 // only when exitFlag is 1 after the read; otherwise it keeps its previous
                 // contents.
-                ZenviNor.MainForm.ReadPanicButton(num);
+                ZenviNor.MainForm.ReadPanicButton(entry);
                 if (ZenviNor.MainForm.exitFlag == 1)
                 {
-                    ZenviNor.MainForm.PB_Database[num] = ZenviNor.MainForm.Tmp_PB;
+                    ZenviNor.MainForm.PB_Database[entry] = ZenviNor.MainForm.Tmp_PB;
                 }
 
-                num = (short)(num + 1);
-            } while (num < 200);
+                entry = (short)(entry + 1);
+            } while (entry < 200);
 
             ZenviNor.MainForm.Status_Line = "Download process successful!";
             ZenviNor.MainForm.Delay_MS(10);
@@ -563,22 +563,22 @@ public partial class LoadForm : Form
         if (ZenviNor.MainForm.SPort.IsOpen)
         {
             ZenviNor.MainForm.Status_Line = "Downloading SMS Members from unit...";
-            for (var num = 1; num < 200; num++)
+            for (var entry = 1; entry < 200; entry++)
             {
-                ZenviNor.MainForm.GetSubscriberInfo(num);
+                ZenviNor.MainForm.GetSubscriberInfo(entry);
                 if (ZenviNor.MainForm.exitFlag == 1)
                 {
-                    ZenviNor.MainForm.SUB_Database[num] = ZenviNor.MainForm.Tmp_Member;
+                    ZenviNor.MainForm.SUB_Database[entry] = ZenviNor.MainForm.Tmp_Member;
                 }
             }
 
             ZenviNor.MainForm.Status_Line = "Downloading SMS Groups from unit...";
-            for (var num = 1; num < 100; num++)
+            for (var entry = 1; entry < 100; entry++)
             {
-                ZenviNor.MainForm.GetSMSGroupInfo(num);
+                ZenviNor.MainForm.GetSMSGroupInfo(entry);
                 if (ZenviNor.MainForm.exitFlag == 1)
                 {
-                    ZenviNor.MainForm.Group_Database[num] = ZenviNor.MainForm.Tmp_Group;
+                    ZenviNor.MainForm.Group_Database[entry] = ZenviNor.MainForm.Tmp_Group;
                 }
             }
 

@@ -252,40 +252,40 @@ namespace ZenviNor
       {
         // event_type minus 2 gives back the output bit mask built in Find_Device_Type: audio 1,
         // LED 2, beacon 4.
-        int num = MainForm.Tmp_PB.event_type - 2;
-        if (num == 1)
+        int outputs = MainForm.Tmp_PB.event_type - 2;
+        if (outputs == 1)
         {
           MainForm.Tmp_PB.event_capcode = VoiceForm.Voice_Capcode;
           MainForm.Tmp_PB.pb_data = VoiceForm.Voice_Data;
         }
-        else if (num == 2)
+        else if (outputs == 2)
         {
           MainForm.Tmp_PB.event_capcode = LEDForm.LED_Capcode;
           MainForm.Tmp_PB.pb_data = LEDForm.LED_Data;
         }
-        else if (num == 4)
+        else if (outputs == 4)
         {
           MainForm.Tmp_PB.event_capcode = BeaconForm.Beacon_Capcode;
           MainForm.Tmp_PB.pb_data = BeaconForm.Beacon_Data;
         }
-        else if (num == 3)
+        else if (outputs == 3)
         {
           MainForm.Tmp_PB.event_capcode = VoiceForm.Voice_Capcode;
           MainForm.Tmp_PB.pb_data = "MM9-" + VoiceForm.Voice_Data + LEDForm.LED_Data;
         }
-        else if (num == 5)
+        else if (outputs == 5)
         {
           MainForm.Tmp_PB.event_capcode = VoiceForm.Voice_Capcode;
           MainForm.Tmp_PB.pb_data = "MM5-" + VoiceForm.Voice_Data + BeaconForm.Beacon_Data;
         }
-        else if (num == 6)
+        else if (outputs == 6)
         {
           // The order here is beacon then LED, not LED then beacon; the split for event type 8 in
           // Load depends on it.
           MainForm.Tmp_PB.event_capcode = LEDForm.LED_Capcode;
           MainForm.Tmp_PB.pb_data = "MMC-" + BeaconForm.Beacon_Data + LEDForm.LED_Data;
         }
-        else if (num == 7)
+        else if (outputs == 7)
         {
           MainForm.Tmp_PB.event_capcode = VoiceForm.Voice_Capcode;
           MainForm.Tmp_PB.pb_data = "MMD-" + VoiceForm.Voice_Data + BeaconForm.Beacon_Data + LEDForm.LED_Data;
@@ -319,47 +319,47 @@ namespace ZenviNor
 
       if (MainForm.Tmp_PB.event_type > 0)
       {
-        int num = MainForm.Tmp_PB.event_type - 2;
-        if (num == 1)
+        int outputs = MainForm.Tmp_PB.event_type - 2;
+        if (outputs == 1)
         {
           this.pictureBoxAudio.Visible = true;
           return;
         }
 
-        if (num == 2)
+        if (outputs == 2)
         {
           this.pictureBoxLED.Visible = true;
           return;
         }
 
-        if (num == 4)
+        if (outputs == 4)
         {
           this.pictureBoxBeacon.Visible = true;
           return;
         }
 
-        if (num == 3)
+        if (outputs == 3)
         {
           this.pictureBoxAudio.Visible = true;
           this.pictureBoxLED.Visible = true;
           return;
         }
 
-        if (num == 5)
+        if (outputs == 5)
         {
           this.pictureBoxAudio.Visible = true;
           this.pictureBoxBeacon.Visible = true;
           return;
         }
 
-        if (num == 6)
+        if (outputs == 6)
         {
           this.pictureBoxLED.Visible = true;
           this.pictureBoxBeacon.Visible = true;
           return;
         }
 
-        if (num == 7)
+        if (outputs == 7)
         {
           this.pictureBoxAudio.Visible = true;
           this.pictureBoxLED.Visible = true;
@@ -369,8 +369,8 @@ namespace ZenviNor
     }
 
     /// <summary>
-    /// num is taken before any box is ticked. Each tick runs its handler, which rewrites event_type
-    /// through Find_Device_Type, so event_type cannot be read again between ticks.
+    /// outputs is taken before any box is ticked. Each tick runs its handler, which rewrites
+    /// event_type through Find_Device_Type, so event_type cannot be read again between ticks.
     /// </summary>
     private void Update_Check_Boxes()
     {
@@ -388,47 +388,47 @@ namespace ZenviNor
 
       if (MainForm.Tmp_PB.event_type > 0)
       {
-        int num = MainForm.Tmp_PB.event_type - 2;
-        if (num == 1)
+        int outputs = MainForm.Tmp_PB.event_type - 2;
+        if (outputs == 1)
         {
           this.checkBoxAudio.Checked = true;
           return;
         }
 
-        if (num == 2)
+        if (outputs == 2)
         {
           this.checkBoxLED.Checked = true;
           return;
         }
 
-        if (num == 4)
+        if (outputs == 4)
         {
           this.checkBoxBeacon.Checked = true;
           return;
         }
 
-        if (num == 3)
+        if (outputs == 3)
         {
           this.checkBoxAudio.Checked = true;
           this.checkBoxLED.Checked = true;
           return;
         }
 
-        if (num == 5)
+        if (outputs == 5)
         {
           this.checkBoxAudio.Checked = true;
           this.checkBoxBeacon.Checked = true;
           return;
         }
 
-        if (num == 6)
+        if (outputs == 6)
         {
           this.checkBoxBeacon.Checked = true;
           this.checkBoxLED.Checked = true;
           return;
         }
 
-        if (num == 7)
+        if (outputs == 7)
         {
           this.checkBoxAudio.Checked = true;
           this.checkBoxLED.Checked = true;
@@ -457,22 +457,22 @@ namespace ZenviNor
         return;
       }
 
-      int num = 0;
+      int outputs = 0;
       if (this.checkBoxAudio.Checked)
       {
-        num = 1;
+        outputs = 1;
       }
       if (this.checkBoxLED.Checked)
       {
-        num += 2;
+        outputs += 2;
       }
       if (this.checkBoxBeacon.Checked)
       {
-        num += 4;
+        outputs += 4;
       }
-      if (num > 0)
+      if (outputs > 0)
       {
-        MainForm.Tmp_PB.event_type = num + 2;
+        MainForm.Tmp_PB.event_type = outputs + 2;
       }
     }
 
@@ -483,9 +483,8 @@ namespace ZenviNor
     private void PBDeviceEdit_Load(object sender, EventArgs e)
     {
       PBList.PB_Info_Changed = 0;
-      int pB_ID = PBList.PB_ID;
       // Example: PB_ID 7 shows as "ALERT DEVICE 007".
-      this.groupBoxDevice.Text = string.Concat("ALERT DEVICE ", pB_ID.ToString().PadLeft(3, '0'));
+      this.groupBoxDevice.Text = "ALERT DEVICE " + PBList.PB_ID.ToString().PadLeft(3, '0');
       CancelForm.Cancel_Capcode = "";
       CancelForm.Cancel_Data = "MM0*";
       VoiceForm.Voice_Capcode = "";
@@ -839,115 +838,114 @@ namespace ZenviNor
     /// </summary>
     private void comboBoxButton_SelectedIndexChanged(object sender, EventArgs e)
     {
-      int num = 0;
-      num = this.comboBoxButton.SelectedIndex;
+      int button = this.comboBoxButton.SelectedIndex;
       if (MainForm.Tmp_PB.device_model == 1)
       {
-        switch (num)
+        switch (button)
         {
           case 1:
             break;
           case 5:
             break;
           default:
-            num = 0;
+            button = 0;
             SystemSounds.Beep.Play();
             break;
         }
-        MainForm.Tmp_PB.device_button = num;
+        MainForm.Tmp_PB.device_button = button;
       }
       else if (MainForm.Tmp_PB.device_model == 2)
       {
-        if (num != 1 && num != 2 && num != 5)
+        if (button != 1 && button != 2 && button != 5)
         {
-          num = 0;
+          button = 0;
           SystemSounds.Beep.Play();
         }
-        MainForm.Tmp_PB.device_button = num;
+        MainForm.Tmp_PB.device_button = button;
       }
       else if (MainForm.Tmp_PB.device_model == 3)
       {
-        if (num != 1 && num != 2 && num != 3 && num != 4 && num != 5)
+        if (button != 1 && button != 2 && button != 3 && button != 4 && button != 5)
         {
-          num = 0;
+          button = 0;
           SystemSounds.Beep.Play();
         }
-        MainForm.Tmp_PB.device_button = num;
+        MainForm.Tmp_PB.device_button = button;
       }
       else if (MainForm.Tmp_PB.device_model == 4)
       {
-        if (num != 6 && num != 5)
+        if (button != 6 && button != 5)
         {
-          num = 0;
+          button = 0;
           SystemSounds.Beep.Play();
         }
-        MainForm.Tmp_PB.device_button = num;
+        MainForm.Tmp_PB.device_button = button;
       }
       else if (MainForm.Tmp_PB.device_model == 6)
       {
-        if (num != 7)
+        if (button != 7)
         {
-          num = 0;
+          button = 0;
           SystemSounds.Beep.Play();
         }
-        MainForm.Tmp_PB.device_button = num;
+        MainForm.Tmp_PB.device_button = button;
       }
       else if (MainForm.Tmp_PB.device_model == 7)
       {
-        if (num != 1 && num != 2)
+        if (button != 1 && button != 2)
         {
-          num = 0;
+          button = 0;
           SystemSounds.Beep.Play();
         }
-        MainForm.Tmp_PB.device_button = num;
+        MainForm.Tmp_PB.device_button = button;
       }
       else if (MainForm.Tmp_PB.device_model == 8)
       {
-        if (num != 1 && num != 2 && num != 3 && num != 4)
+        if (button != 1 && button != 2 && button != 3 && button != 4)
         {
-          num = 0;
+          button = 0;
           SystemSounds.Beep.Play();
         }
-        MainForm.Tmp_PB.device_button = num;
+        MainForm.Tmp_PB.device_button = button;
       }
       else if (MainForm.Tmp_PB.device_model == 9)
       {
-        switch (num)
+        switch (button)
         {
           case 8:
             break;
           case 10:
             break;
           default:
-            num = 0;
+            button = 0;
             SystemSounds.Beep.Play();
             break;
         }
-        MainForm.Tmp_PB.device_button = num;
+        MainForm.Tmp_PB.device_button = button;
       }
       else if (MainForm.Tmp_PB.device_model == 10)
       {
-        if (num != 10 && num != 11 && num != 9)
+        if (button != 10 && button != 11 && button != 9)
         {
-          num = 0;
+          button = 0;
           SystemSounds.Beep.Play();
         }
-        MainForm.Tmp_PB.device_button = num;
+        MainForm.Tmp_PB.device_button = button;
       }
       else if (MainForm.Tmp_PB.device_model == 11)
       {
-        switch (num)
+        switch (button)
         {
           case 8:
             break;
           case 10:
             break;
           default:
-            num = 0;
+            button = 0;
             SystemSounds.Beep.Play();
             break;
         }
-        MainForm.Tmp_PB.device_button = num;
+        MainForm.Tmp_PB.device_button = button;
       }
       this.Refresh_Screen();
     }
@@ -960,36 +958,36 @@ namespace ZenviNor
     private void textBoxUnitcode_TextChanged(object sender, EventArgs e)
     {
       string text = "";
-      int num = 0;
-      int num2 = 0;
-      int num3 = 0;
+      int length = 0;
+      int invalid = 0;
+      int zeros = 0;
       text = this.textBoxUnitcode.Text;
       if (text != "")
       {
-        num = text.Length;
-        for (int i = 0; i < num; i++)
+        length = text.Length;
+        for (int i = 0; i < length; i++)
         {
           if (text[i] < '0' || text[i] > '9')
           {
             this.textBoxUnitcode.Text = text.Remove(i, 1);
             SystemSounds.Beep.Play();
-            num2 = 1;
+            invalid = 1;
             break;
           }
         }
-        if (num2 == 0 && num == this.textBoxUnitcode.MaxLength)
+        if (invalid == 0 && length == this.textBoxUnitcode.MaxLength)
         {
-          num3 = 0;
-          for (int j = 0; j < num; j++)
+          zeros = 0;
+          for (int j = 0; j < length; j++)
           {
             if (text[j] == '0')
             {
-              num3++;
+              zeros++;
             }
           }
-          if (num3 == num)
+          if (zeros == length)
           {
-            this.textBoxUnitcode.Text = text.Remove(num - 1, 1);
+            this.textBoxUnitcode.Text = text.Remove(length - 1, 1);
             SystemSounds.Beep.Play();
           }
         }
