@@ -138,7 +138,7 @@ public partial class LoadForm : Form
         Tmp_PB.device_serial = "0000000";
         Tmp_PB.device_button = 0;
         Tmp_PB.device_aplan = 0;
-        Tmp_PB.pb_data = " ".PadRight(128, ' ');
+        Tmp_PB.pb_data = " ".PadRight(ZenviNor.MainForm.MAX_PB_DATA_LENGTH, ' ');
     }
 
     /// <summary>
@@ -160,7 +160,7 @@ public partial class LoadForm : Form
         if (Work_Buffer[0] == 68 && Work_Buffer[1] == 66 && Work_Buffer[2] == 84)
         {
             position = 3;
-            for (entry = 1; entry < 200; entry++)
+            for (entry = 1; entry < ZenviNor.MainForm.MAX_PB; entry++)
             {
                 // The three ASCII digits must give the record's own index, "001" for entry 1, so a
                 // shifted or missing record stops the parse.
@@ -306,7 +306,7 @@ public partial class LoadForm : Form
                 {
                     position += 2;
                     data = "";
-                    for (var count = 0; count < 128; count++)
+                    for (var count = 0; count < ZenviNor.MainForm.MAX_PB_DATA_LENGTH; count++)
                     {
                         // The 128 data bytes are copied unchanged, and the record must then end
                         // with '*'.
@@ -331,7 +331,7 @@ public partial class LoadForm : Form
                 if (PB_Error > 0)
                 {
                     // Setting entry to 200 ends the loop after the first bad record.
-                    entry = 200;
+                    entry = ZenviNor.MainForm.MAX_PB;
                 }
             }
 
@@ -358,7 +358,7 @@ public partial class LoadForm : Form
         }
 
         var position = 3;
-        for (var entry = 1; entry < 200 && SMS_Error == 0; entry++)
+        for (var entry = 1; entry < ZenviNor.MainForm.MAX_SUBSCRIBERS && SMS_Error == 0; entry++)
         {
             var member = new ZenviNor.MainForm.SMSSubscribers();
             if (Read_Number(position, 3) != entry)
@@ -401,7 +401,7 @@ public partial class LoadForm : Form
             }
         }
 
-        for (var entry = 1; entry < 100 && SMS_Error == 0; entry++)
+        for (var entry = 1; entry < ZenviNor.MainForm.MAX_GROUPS && SMS_Error == 0; entry++)
         {
             if (Read_Number(position, 2) != entry)
             {
@@ -540,7 +540,7 @@ public partial class LoadForm : Form
                 }
 
                 entry = (short)(entry + 1);
-            } while (entry < 200);
+            } while (entry < ZenviNor.MainForm.MAX_PB);
 
             ZenviNor.MainForm.Status_Line = "Download process successful!";
             ZenviNor.MainForm.Delay_MS(10);
@@ -563,7 +563,7 @@ public partial class LoadForm : Form
         if (ZenviNor.MainForm.SPort.IsOpen)
         {
             ZenviNor.MainForm.Status_Line = "Downloading SMS Members from unit...";
-            for (var entry = 1; entry < 200; entry++)
+            for (var entry = 1; entry < ZenviNor.MainForm.MAX_SUBSCRIBERS; entry++)
             {
                 ZenviNor.MainForm.GetSubscriberInfo(entry);
                 if (ZenviNor.MainForm.exitFlag == 1)
@@ -573,7 +573,7 @@ public partial class LoadForm : Form
             }
 
             ZenviNor.MainForm.Status_Line = "Downloading SMS Groups from unit...";
-            for (var entry = 1; entry < 100; entry++)
+            for (var entry = 1; entry < ZenviNor.MainForm.MAX_GROUPS; entry++)
             {
                 ZenviNor.MainForm.GetSMSGroupInfo(entry);
                 if (ZenviNor.MainForm.exitFlag == 1)

@@ -356,7 +356,7 @@ namespace ZenviNor
             SPort.DiscardInBuffer();
 
             // Ids of 100 or more leave the id out of the command.
-            if (groupid < 100)
+            if (groupid < MAX_GROUPS)
             { tmpstr = groupid.ToString().PadLeft(2, '0'); }
 
             SPort.Write("?SGI" + tmpstr + '\r');
@@ -372,7 +372,7 @@ namespace ZenviNor
                     if ((SMSGroupInfo[0] == '!') && (SMSGroupInfo[6] == '-'))
                     {
                         Tmp_Group.status = (short)(SMSGroupInfo[7] - '0');
-                        Tmp_Group.name = SMSGroupInfo.Substring(9, 26);
+                        Tmp_Group.name = SMSGroupInfo.Substring(9, MAX_GROUP_NAME_LENGTH);
                     }
                 }
                 else { exitFlag = 3; }
@@ -390,7 +390,7 @@ namespace ZenviNor
             tmpstr += "-";
             tmpstr += Tmp_Group.status.ToString();
             tmpstr += "-";
-            tmpstr += Tmp_Group.name.PadRight(26, ' ');
+            tmpstr += Tmp_Group.name.PadRight(MAX_GROUP_NAME_LENGTH, ' ');
 
             SPort.DiscardInBuffer();
             SPort.Write(tmpstr + '\r');
@@ -467,7 +467,7 @@ namespace ZenviNor
 
             // Record ids below 200 go out as three digits, e.g. 7 → "007"; larger ids leave the id
             // out.
-            if (pbid < 200)
+            if (pbid < MAX_PB)
             { tmpstr = pbid.ToString().PadLeft(3, '0'); }
 
             SPort.Write("?WDI" + tmpstr + '\r');
@@ -535,7 +535,7 @@ namespace ZenviNor
                         Tmp_PB.device_button = tmp_value;
 
                         Tmp_PB.device_aplan = (short)(PBInfo[33] - '0');
-                        Tmp_PB.pb_data = PBInfo.Substring(35, 128);
+                        Tmp_PB.pb_data = PBInfo.Substring(35, MAX_PB_DATA_LENGTH);
                     }
                 }
                 else { exitFlag = 3; }
@@ -591,7 +591,7 @@ namespace ZenviNor
             tmpstr1 += "-";
             // Padding keeps the data field at 128 characters so the record length stays fixed;
             // PadRight does not shorten a longer value.
-            tmpstr1 += Tmp_PB.pb_data.PadRight(128, ' ');
+            tmpstr1 += Tmp_PB.pb_data.PadRight(MAX_PB_DATA_LENGTH, ' ');
 
             SPort.DiscardInBuffer();
             SPort.Write(tmpstr1 + '\r');

@@ -53,7 +53,7 @@ namespace ZenviNor
             evt = "";
             int index = 0;
             // Every slot from 1 to 199 gets a row, used or not, so row index = entry number − 1.
-            for (int k = 1; k < 200; k++)
+            for (int k = 1; k < MainForm.MAX_PB; k++)
             {
                 device = "";
                 evt = "";

@@ -127,13 +127,13 @@ namespace ZenviNor
             MainForm.Configuration_Changed = 0;
             // Items start at number 1, so combo index 0 is member 001 and group 01. Encode_Message
             // relies on this when it adds 1 to form the capcode.
-            for (int a_idx = 1; a_idx < 200; a_idx++)
+            for (int a_idx = 1; a_idx < MainForm.MAX_SUBSCRIBERS; a_idx++)
             {
                 MemberCode = a_idx.ToString().PadLeft(3, '0');
                 MemberCode = MemberCode + " " + MainForm.SUB_Database[a_idx].name;
                 this.comboBoxMembers.Items.Add(MemberCode);
             }
-            for (int a_idx = 1; a_idx < 100; a_idx++)
+            for (int a_idx = 1; a_idx < MainForm.MAX_GROUPS; a_idx++)
             {
                 MemberCode = a_idx.ToString().PadLeft(2, '0');
                 MemberCode = MemberCode + " " + MainForm.Group_Database[a_idx].name;
@@ -180,7 +180,7 @@ namespace ZenviNor
 
                         this.Tmp_Group_ID = Int32.Parse(msg);
 
-                        if (Tmp_Group_ID > 100)
+                        if (Tmp_Group_ID > MainForm.MAX_GROUPS)
                         {
                             Tmp_Group_ID = 99;
                         }
@@ -199,7 +199,7 @@ namespace ZenviNor
 
                         this.Tmp_Member_ID = Int32.Parse(msg);
 
-                        if (Tmp_Member_ID > 200)
+                        if (Tmp_Member_ID > MainForm.MAX_SUBSCRIBERS)
                         {
                             Tmp_Member_ID = 199;
                         }
@@ -299,7 +299,7 @@ namespace ZenviNor
                 ret_msg += this.textBoxMessage.Text.Replace("\r\n", " ").Replace('\r', ' ');
                 // The longest body is 5 + 12 + 1 + 96 = 114 characters, so padding to 128 never
                 // truncates.
-                Tmp_PB.pb_data = ret_msg.PadRight(128, ' ');
+                Tmp_PB.pb_data = ret_msg.PadRight(MainForm.MAX_PB_DATA_LENGTH, ' ');
             }
         }
         private void textBoxPhone_TextChanged(object sender, EventArgs e)

@@ -53,7 +53,7 @@ namespace ZenviNor
             string nline = "";
             // Group_Database is indexed 1 to 99 and Grouparray 0 to 98. Any nonzero status shows
             // as Enabled.
-            for (int x = 1; x < 100; x++)
+            for (int x = 1; x < MainForm.MAX_GROUPS; x++)
             {
                 nline = x.ToString().PadLeft(2, '0');
                 if (MainForm.Group_Database[x].status == 0)

@@ -26,7 +26,7 @@ namespace ZenviNor
             Tmp_PB.device_serial = "0000000";
             Tmp_PB.device_button = 0;
             Tmp_PB.device_aplan = 0;
-            Tmp_PB.pb_data = " ".PadRight(128, ' ');
+            Tmp_PB.pb_data = " ".PadRight(MainForm.MAX_PB_DATA_LENGTH, ' ');
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace ZenviNor
             Disk_Buffer[1] = 0x42;
             Disk_Buffer[2] = 0x54;
             Disk_Buffer_Index = 3;
-            for (a = 1; a < 200; a++)
+            for (a = 1; a < MainForm.MAX_PB; a++)
             {
                 Tmp_PB = MainForm.PB_Database[a];
                 // Empty slots (device_model 0) are written with the default field values from
@@ -145,11 +145,11 @@ namespace ZenviNor
 
                 // Padded to 128 with spaces. Only the first 128 characters are stored, and each
                 // char keeps just its low byte.
-                str = Tmp_PB.pb_data.PadRight(128, ' ');
-                for (b = 0; b < 128; b++)
+                str = Tmp_PB.pb_data.PadRight(MainForm.MAX_PB_DATA_LENGTH, ' ');
+                for (b = 0; b < MainForm.MAX_PB_DATA_LENGTH; b++)
                   Disk_Buffer[Disk_Buffer_Index + b] = (byte)str[b];
 
-                Disk_Buffer_Index += 128;
+                Disk_Buffer_Index += MainForm.MAX_PB_DATA_LENGTH;
 
                 // A terminator byte closes each record, so any field width change alters the
                 // 161-byte stride.
@@ -169,9 +169,9 @@ namespace ZenviNor
                Disk_Buffer[a] = 0x20;
             Disk_Buffer_Index = 0;
             Put_Text("DBS");
-            for (int a = 1; a < 200; a++)
+            for (int a = 1; a < MainForm.MAX_SUBSCRIBERS; a++)
                 Put_Text(MainForm.Member_Record(a) + "*");
-            for (int a = 1; a < 100; a++)
+            for (int a = 1; a < MainForm.MAX_GROUPS; a++)
             {
                 MainForm.SMSGroup group = MainForm.Group_Database[a];
                 Put_Text(a.ToString().PadLeft(2, '0') + "-" + group.status.ToString() + "-");
@@ -248,7 +248,7 @@ namespace ZenviNor
             cnt = 0;
             // Members use slots 1 to 199. An exitFlag other than 1 after a call counts as a
             // failure.
-            for (int a = 1; a < 200;a++)
+            for (int a = 1; a < MainForm.MAX_SUBSCRIBERS;a++)
             {
               MainForm.SaveSubscriberInfo(a);
               cnt++;
@@ -264,7 +264,7 @@ namespace ZenviNor
             if (MainForm.exitFlag == 1)
             {
               cnt = 0;
-              for (int a = 1; a < 100; a++)
+              for (int a = 1; a < MainForm.MAX_GROUPS; a++)
               {
                 MainForm.SaveSMSGroupInfo(a);
                 cnt++;
@@ -344,7 +344,7 @@ namespace ZenviNor
             MainForm.Status_Line = "Uploading Trigger Devices to VNS4400...";
             cnt = 0;
             // Trigger devices are sent for slots 1 to 199, one call per slot.
-            for (int a = 1; a < 200; a++)
+            for (int a = 1; a < MainForm.MAX_PB; a++)
             {
               MainForm.SavePanicButton((short)a);
               cnt++;

@@ -21,12 +21,12 @@ namespace ZenviNor
         };
 
         // Settings Screen Variables
-        static public Authorized_Number[] AuthorizedDB = new Authorized_Number[21]; 
+        static public Authorized_Number[] AuthorizedDB = new Authorized_Number[MAX_AUTHORIZED_NUMBERS]; 
         public const short MAX_AUTHORIZED_NUMBERS = 21;
         static public string SMS_Password = "";
         static public short Password_Changed = 0;
         static public short Admin_Changed = 0;
-        static public FreeTextItem[] FreeTextDB = new FreeTextItem[21];
+        static public FreeTextItem[] FreeTextDB = new FreeTextItem[MAX_FREETEXT];
         public const short MAX_FREETEXT = 21;
         public const short MAX_FREETEXT_LENGTH = 26;
         static public short FT_Changed = 0;

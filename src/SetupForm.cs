@@ -257,11 +257,11 @@ using System.Diagnostics.Eventing.Reader;
                                 FreeTextDB[loopCt].keyword_length = int.Parse(st4);                                     // number   
                                 st3 = MainForm.PortReply.Substring(12, 3);                                              // event number
                                 FreeTextDB[loopCt].event_number = int.Parse(st3);                                       // number saved
-                                FreeTextDB[loopCt].keyword = MainForm.PortReply.Substring(16, 26);                      // keyword                            
+                                FreeTextDB[loopCt].keyword = MainForm.PortReply.Substring(16, MAX_FREETEXT_LENGTH);                      // keyword                            
                                 // Row text has the form NN-Y|N-EEE keyword. Slot 3, enabled, event
                                 // 012 gives "03-Y-012 " followed by the keyword. Update_FT_Item
                                 // builds the same layout, so a refreshed row matches a loaded one.
-                                st2 = (st2 + st3 + " " + MainForm.PortReply.Substring(16, 26));                         // total string          
+                                st2 = (st2 + st3 + " " + MainForm.PortReply.Substring(16, MAX_FREETEXT_LENGTH));                         // total string          
                                 comboBoxFtext.Items.Insert(loopCt - 1, st2);
                                 loopCt++;
                             }
