@@ -39,7 +39,7 @@ public partial class LoadForm : Form
     public LoadForm()
     {
         InitializeComponent();
-        ZenviNor.MainForm.Configuration_Changed = 0;
+        MainForm.Configuration_Changed = 0;
     }
 
     private void buttonSMSLoad_Click(object sender, EventArgs e)
@@ -88,40 +88,40 @@ public partial class LoadForm : Form
         catch (UnauthorizedAccessException) { SMS_Error = 1; }
         if (SMS_Error > 0)
         {
-            ZenviNor.MainForm.Status_Line = "Database file is damaged or corrupted!";
+            MainForm.Status_Line = "Database file is damaged or corrupted!";
             // The message is cleared after Delay_MS(10), so each status text shows only briefly.
-            ZenviNor.MainForm.Delay_MS(10);
-            ZenviNor.MainForm.Status_Line = "";
+            MainForm.Delay_MS(10);
+            MainForm.Status_Line = "";
             return;
         }
 
         Decode_SMS_Data();
         if (SMS_Error > 0)
         {
-            ZenviNor.MainForm.Status_Line = "Database file is damaged or corrupted!";
-            ZenviNor.MainForm.Configuration_Changed = 0;
+            MainForm.Status_Line = "Database file is damaged or corrupted!";
+            MainForm.Configuration_Changed = 0;
         }
         else
         {
-            ZenviNor.MainForm.Status_Line = "Database file loaded succefully!";
+            MainForm.Status_Line = "Database file loaded succefully!";
             // Configuration_Changed becomes 1 only after a successful load; the constructor and
             // EXIT reset it to 0.
-            ZenviNor.MainForm.Configuration_Changed = 1;
+            MainForm.Configuration_Changed = 1;
         }
 
-        ZenviNor.MainForm.Delay_MS(10);
-        ZenviNor.MainForm.Status_Line = "";
+        MainForm.Delay_MS(10);
+        MainForm.Status_Line = "";
     }
 
     private void buttonCancel_Click(object sender, EventArgs e)
     {
-        ZenviNor.MainForm.Configuration_Changed = 0;
+        MainForm.Configuration_Changed = 0;
         Close();
     }
 
     private void LoadForm_Load(object sender, EventArgs e)
     {
-        ZenviNor.MainForm.Configuration_Changed = 0;
+        MainForm.Configuration_Changed = 0;
     }
 
     /// <summary>
@@ -138,7 +138,7 @@ public partial class LoadForm : Form
         Tmp_PB.device_serial = "0000000";
         Tmp_PB.device_button = 0;
         Tmp_PB.device_aplan = 0;
-        Tmp_PB.pb_data = " ".PadRight(ZenviNor.MainForm.MAX_PB_DATA_LENGTH, ' ');
+        Tmp_PB.pb_data = " ".PadRight(MainForm.MAX_PB_DATA_LENGTH, ' ');
     }
 
     /// <summary>
@@ -160,7 +160,7 @@ public partial class LoadForm : Form
         if (Work_Buffer[0] == 68 && Work_Buffer[1] == 66 && Work_Buffer[2] == 84)
         {
             position = 3;
-            for (entry = 1; entry < ZenviNor.MainForm.MAX_PB; entry++)
+            for (entry = 1; entry < MainForm.MAX_PB; entry++)
             {
                 // The three ASCII digits must give the record's own index, "001" for entry 1, so a
                 // shifted or missing record stops the parse.
@@ -306,7 +306,7 @@ public partial class LoadForm : Form
                 {
                     position += 2;
                     data = "";
-                    for (var count = 0; count < ZenviNor.MainForm.MAX_PB_DATA_LENGTH; count++)
+                    for (var count = 0; count < MainForm.MAX_PB_DATA_LENGTH; count++)
                     {
                         // The 128 data bytes are copied unchanged, and the record must then end
                         // with '*'.
@@ -325,13 +325,13 @@ public partial class LoadForm : Form
                 {
                     // Moves past the '*' so position lands on the next record's index digits.
                     position++;
-                    ZenviNor.MainForm.PB_Database[entry] = Tmp_PB;
+                    MainForm.PB_Database[entry] = Tmp_PB;
                 }
 
                 if (PB_Error > 0)
                 {
                     // Setting entry to 200 ends the loop after the first bad record.
-                    entry = ZenviNor.MainForm.MAX_PB;
+                    entry = MainForm.MAX_PB;
                 }
             }
 
@@ -358,9 +358,9 @@ public partial class LoadForm : Form
         }
 
         var position = 3;
-        for (var entry = 1; entry < ZenviNor.MainForm.MAX_SUBSCRIBERS && SMS_Error == 0; entry++)
+        for (var entry = 1; entry < MainForm.MAX_SUBSCRIBERS && SMS_Error == 0; entry++)
         {
-            var member = new ZenviNor.MainForm.SMSSubscribers();
+            var member = new MainForm.SMSSubscribers();
             if (Read_Number(position, 3) != entry)
             {
                 SMS_Error = 1;
@@ -381,9 +381,9 @@ public partial class LoadForm : Form
             else
             {
                 member.status = (short)Read_Number(position + 4, 1);
-                member.phone = Read_Text(position + 6, ZenviNor.MainForm.MAX_SUB_PHONE_LENGTH);
-                member.name = Read_Text(position + 17, ZenviNor.MainForm.MAX_SUB_NAME_LENGTH);
-                for (var g = 0; g < ZenviNor.MainForm.MAX_GROUPS_PER_SUB; g++)
+                member.phone = Read_Text(position + 6, MainForm.MAX_SUB_PHONE_LENGTH);
+                member.name = Read_Text(position + 17, MainForm.MAX_SUB_NAME_LENGTH);
+                for (var g = 0; g < MainForm.MAX_GROUPS_PER_SUB; g++)
                 {
                     var number = Read_Number(position + 44 + (2 * g), 2);
                     if (number < 0)
@@ -396,12 +396,12 @@ public partial class LoadForm : Form
 
             if (SMS_Error == 0)
             {
-                ZenviNor.MainForm.SUB_Database[entry] = member;
+                MainForm.SUB_Database[entry] = member;
                 position += 65;
             }
         }
 
-        for (var entry = 1; entry < ZenviNor.MainForm.MAX_GROUPS && SMS_Error == 0; entry++)
+        for (var entry = 1; entry < MainForm.MAX_GROUPS && SMS_Error == 0; entry++)
         {
             if (Read_Number(position, 2) != entry)
             {
@@ -421,8 +421,8 @@ public partial class LoadForm : Form
             }
             else
             {
-                ZenviNor.MainForm.Group_Database[entry].status = (short)Read_Number(position + 3, 1);
-                ZenviNor.MainForm.Group_Database[entry].name = Read_Text(position + 5, ZenviNor.MainForm.MAX_GROUP_NAME_LENGTH);
+                MainForm.Group_Database[entry].status = (short)Read_Number(position + 3, 1);
+                MainForm.Group_Database[entry].name = Read_Text(position + 5, MainForm.MAX_GROUP_NAME_LENGTH);
                 position += 32;
             }
         }
@@ -500,98 +500,98 @@ public partial class LoadForm : Form
         catch (UnauthorizedAccessException) { PB_Error = 1; }
         if (PB_Error > 0)
         {
-            ZenviNor.MainForm.Status_Line = "Database file is damaged or corrupted!";
-            ZenviNor.MainForm.Delay_MS(10);
-            ZenviNor.MainForm.Status_Line = "";
+            MainForm.Status_Line = "Database file is damaged or corrupted!";
+            MainForm.Delay_MS(10);
+            MainForm.Status_Line = "";
             return;
         }
 
         Decode_PB_Data();
         if (PB_Error > 0)
         {
-            ZenviNor.MainForm.Status_Line = "Database file is damaged or corrupted!";
-            ZenviNor.MainForm.Delay_MS(10);
-            ZenviNor.MainForm.Status_Line = "";
+            MainForm.Status_Line = "Database file is damaged or corrupted!";
+            MainForm.Delay_MS(10);
+            MainForm.Status_Line = "";
             return;
         }
 
-        ZenviNor.MainForm.Status_Line = "Database file loaded succefully!";
-        ZenviNor.MainForm.Delay_MS(10);
-        ZenviNor.MainForm.Configuration_Changed = 1;
-        ZenviNor.MainForm.Status_Line = "";
+        MainForm.Status_Line = "Database file loaded succefully!";
+        MainForm.Delay_MS(10);
+        MainForm.Configuration_Changed = 1;
+        MainForm.Status_Line = "";
     }
 
     private void buttonPBDownload_Click(object sender, EventArgs e)
     {
         // Without an open serial port nothing is read and PB_Database is left unchanged.
-        if (ZenviNor.MainForm.SPort.IsOpen)
+        if (MainForm.SPort.IsOpen)
         {
-            ZenviNor.MainForm.Status_Line = "Downloading Wireless Devices from VNS4400...";
+            MainForm.Status_Line = "Downloading Wireless Devices from VNS4400...";
             short entry = 1;
             do
             {
                 // Requests slots 1 to 199, the same range a file load fills. A slot is replaced
                 // only when exitFlag is 1 after the read; otherwise it keeps its previous
                 // contents.
-                ZenviNor.MainForm.ReadPanicButton(entry);
-                if (ZenviNor.MainForm.exitFlag == 1)
+                MainForm.ReadPanicButton(entry);
+                if (MainForm.exitFlag == 1)
                 {
-                    ZenviNor.MainForm.PB_Database[entry] = ZenviNor.MainForm.Tmp_PB;
+                    MainForm.PB_Database[entry] = MainForm.Tmp_PB;
                 }
 
                 entry = (short)(entry + 1);
-            } while (entry < ZenviNor.MainForm.MAX_PB);
+            } while (entry < MainForm.MAX_PB);
 
-            ZenviNor.MainForm.Status_Line = "Download process successful!";
-            ZenviNor.MainForm.Delay_MS(10);
-            ZenviNor.MainForm.Status_Line = "";
+            MainForm.Status_Line = "Download process successful!";
+            MainForm.Delay_MS(10);
+            MainForm.Status_Line = "";
         }
         else
         {
-            ZenviNor.MainForm.Status_Line = "VNS4400 is not connected!";
-            ZenviNor.MainForm.Delay_MS(10);
-            ZenviNor.MainForm.Status_Line = "";
+            MainForm.Status_Line = "VNS4400 is not connected!";
+            MainForm.Delay_MS(10);
+            MainForm.Status_Line = "";
         }
 
-        ZenviNor.MainForm.Status_Line = "";
+        MainForm.Status_Line = "";
     }
 
     private void buttonSMSDownload_Click(object sender, EventArgs e)
     {
         // Members 1 to 199, then groups 1 to 99. A slot is replaced only when its read left
         // exitFlag at 1, as in buttonPBDownload_Click.
-        if (ZenviNor.MainForm.SPort.IsOpen)
+        if (MainForm.SPort.IsOpen)
         {
-            ZenviNor.MainForm.Status_Line = "Downloading SMS Members from unit...";
-            for (var entry = 1; entry < ZenviNor.MainForm.MAX_SUBSCRIBERS; entry++)
+            MainForm.Status_Line = "Downloading SMS Members from unit...";
+            for (var entry = 1; entry < MainForm.MAX_SUBSCRIBERS; entry++)
             {
-                ZenviNor.MainForm.GetSubscriberInfo(entry);
-                if (ZenviNor.MainForm.exitFlag == 1)
+                MainForm.GetSubscriberInfo(entry);
+                if (MainForm.exitFlag == 1)
                 {
-                    ZenviNor.MainForm.SUB_Database[entry] = ZenviNor.MainForm.Tmp_Member;
+                    MainForm.SUB_Database[entry] = MainForm.Tmp_Member;
                 }
             }
 
-            ZenviNor.MainForm.Status_Line = "Downloading SMS Groups from unit...";
-            for (var entry = 1; entry < ZenviNor.MainForm.MAX_GROUPS; entry++)
+            MainForm.Status_Line = "Downloading SMS Groups from unit...";
+            for (var entry = 1; entry < MainForm.MAX_GROUPS; entry++)
             {
-                ZenviNor.MainForm.GetSMSGroupInfo(entry);
-                if (ZenviNor.MainForm.exitFlag == 1)
+                MainForm.GetSMSGroupInfo(entry);
+                if (MainForm.exitFlag == 1)
                 {
-                    ZenviNor.MainForm.Group_Database[entry] = ZenviNor.MainForm.Tmp_Group;
+                    MainForm.Group_Database[entry] = MainForm.Tmp_Group;
                 }
             }
 
-            ZenviNor.MainForm.Status_Line = "Download process successful!";
-            ZenviNor.MainForm.Delay_MS(10);
+            MainForm.Status_Line = "Download process successful!";
+            MainForm.Delay_MS(10);
         }
         else
         {
-            ZenviNor.MainForm.Status_Line = "Unit is not connected!";
-            ZenviNor.MainForm.Delay_MS(10);
+            MainForm.Status_Line = "Unit is not connected!";
+            MainForm.Delay_MS(10);
         }
 
-        ZenviNor.MainForm.Status_Line = "";
+        MainForm.Status_Line = "";
     }
 
     protected override void Dispose(bool disposing)

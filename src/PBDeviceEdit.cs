@@ -106,7 +106,7 @@ namespace ZenviNor
     private void buttonUpdate_Click(object sender, EventArgs e)
     {
       // During a scan this button only ends the scan; the dialog stays open.
-      if (PBDeviceEdit.In_Register_Mode == 0)
+      if (In_Register_Mode == 0)
       {
         // 1 tells the device list to keep Tmp_PB. Load resets it to 0, so closing the window any
         // other way counts as a cancel.
@@ -123,7 +123,7 @@ namespace ZenviNor
 
     private void buttonCancel_Click(object sender, EventArgs e)
     {
-      if (PBDeviceEdit.In_Register_Mode == 0)
+      if (In_Register_Mode == 0)
       {
         PBList.PB_Info_Changed = 0;
         this.Close();
@@ -135,7 +135,7 @@ namespace ZenviNor
 
     private void buttonClear_Click(object sender, EventArgs e)
     {
-      if (PBDeviceEdit.In_Register_Mode == 0)
+      if (In_Register_Mode == 0)
       {
         MainForm.Tmp_PB.device_serial = "";
         MainForm.Tmp_PB.event_capcode = "";
@@ -447,7 +447,7 @@ namespace ZenviNor
       MainForm.Tmp_PB.event_type = 0;
       if (this.checkBoxSMS.Checked)
       {
-        MainForm.Tmp_PB.event_type = PBDeviceEdit.SMS_Group_Member;
+        MainForm.Tmp_PB.event_type = SMS_Group_Member;
         return;
       }
 
@@ -493,10 +493,10 @@ namespace ZenviNor
       LEDForm.LED_Data = "WS011006000050000120*";
       BeaconForm.Beacon_Capcode = "";
       BeaconForm.Beacon_Data = "ST116000600*";
-      PBDeviceEdit.SMS_Group_Member = 0;
+      SMS_Group_Member = 0;
       if (MainForm.Tmp_PB.event_type == 1 || MainForm.Tmp_PB.event_type == 2)
       {
-        PBDeviceEdit.SMS_Group_Member = MainForm.Tmp_PB.event_type;
+        SMS_Group_Member = MainForm.Tmp_PB.event_type;
       }
       else if (MainForm.Tmp_PB.event_type == 3)
       {
@@ -588,59 +588,59 @@ namespace ZenviNor
         else
         {
           MainForm.exitFlag = 1;
-          PBDeviceEdit.PB_Registered_Data = MainForm.PortReply.Substring(0, MainForm.PortReply.IndexOf('*'));
+          PB_Registered_Data = MainForm.PortReply.Substring(0, MainForm.PortReply.IndexOf('*'));
           // A frame not starting with "PB" still ends the scan, because exitFlag is already 1, but
           // it changes nothing.
-          if (PBDeviceEdit.PB_Registered_Data[0] != 'P' || PBDeviceEdit.PB_Registered_Data[1] != 'B')
+          if (PB_Registered_Data[0] != 'P' || PB_Registered_Data[1] != 'B')
           {
             continue;
           }
 
           // Model code: '1'-'5' map to 1-5 and 'B'-'G' map to 6-11. Any other code above '0' gives
           // 0. A code of '0' or lower leaves the record untouched.
-          if (PBDeviceEdit.PB_Registered_Data[12] > '0')
+          if (PB_Registered_Data[12] > '0')
           {
-            if (PBDeviceEdit.PB_Registered_Data[12] == '1')
+            if (PB_Registered_Data[12] == '1')
             {
               MainForm.Tmp_PB.device_model = 1;
             }
-            else if (PBDeviceEdit.PB_Registered_Data[12] == '2')
+            else if (PB_Registered_Data[12] == '2')
             {
               MainForm.Tmp_PB.device_model = 2;
             }
-            else if (PBDeviceEdit.PB_Registered_Data[12] == '3')
+            else if (PB_Registered_Data[12] == '3')
             {
               MainForm.Tmp_PB.device_model = 3;
             }
-            else if (PBDeviceEdit.PB_Registered_Data[12] == '4')
+            else if (PB_Registered_Data[12] == '4')
             {
               MainForm.Tmp_PB.device_model = 4;
             }
-            else if (PBDeviceEdit.PB_Registered_Data[12] == '5')
+            else if (PB_Registered_Data[12] == '5')
             {
               MainForm.Tmp_PB.device_model = 5;
             }
-            else if (PBDeviceEdit.PB_Registered_Data[12] == 'B')
+            else if (PB_Registered_Data[12] == 'B')
             {
               MainForm.Tmp_PB.device_model = 6;
             }
-            else if (PBDeviceEdit.PB_Registered_Data[12] == 'C')
+            else if (PB_Registered_Data[12] == 'C')
             {
               MainForm.Tmp_PB.device_model = 7;
             }
-            else if (PBDeviceEdit.PB_Registered_Data[12] == 'D')
+            else if (PB_Registered_Data[12] == 'D')
             {
               MainForm.Tmp_PB.device_model = 8;
             }
-            else if (PBDeviceEdit.PB_Registered_Data[12] == 'E')
+            else if (PB_Registered_Data[12] == 'E')
             {
               MainForm.Tmp_PB.device_model = 9;
             }
-            else if (PBDeviceEdit.PB_Registered_Data[12] == 'F')
+            else if (PB_Registered_Data[12] == 'F')
             {
               MainForm.Tmp_PB.device_model = 10;
             }
-            else if (PBDeviceEdit.PB_Registered_Data[12] != 'G')
+            else if (PB_Registered_Data[12] != 'G')
             {
               MainForm.Tmp_PB.device_model = 0;
             }
@@ -651,50 +651,50 @@ namespace ZenviNor
             this.comboBoxType.SelectedIndex = MainForm.Tmp_PB.device_model;
             // Characters 2-8 give the 7-digit unit code, which matches the text box MaxLength of
             // 7.
-            MainForm.Tmp_PB.device_serial = PBDeviceEdit.PB_Registered_Data.Substring(2, 7);
-            this.textBoxUnitcode.Text = PBDeviceEdit.PB_Registered_Data.Substring(2, 7);
+            MainForm.Tmp_PB.device_serial = PB_Registered_Data.Substring(2, 7);
+            this.textBoxUnitcode.Text = PB_Registered_Data.Substring(2, 7);
             // Button code 'C' is CANCEL (10) on models 9-11 and MAG SWITCH (5) on the others. A
             // few model-specific codes are remapped. Otherwise a digit maps to its own index, so
             // '3' gives 3 and '1' on model 4 gives 6 (SWITCH CLOSE).
-            if (PBDeviceEdit.PB_Registered_Data[10] == 'C' && MainForm.Tmp_PB.device_model == 9)
+            if (PB_Registered_Data[10] == 'C' && MainForm.Tmp_PB.device_model == 9)
             {
               MainForm.Tmp_PB.device_button = 10;
             }
-            else if (PBDeviceEdit.PB_Registered_Data[10] == 'C' && MainForm.Tmp_PB.device_model == 10)
+            else if (PB_Registered_Data[10] == 'C' && MainForm.Tmp_PB.device_model == 10)
             {
               MainForm.Tmp_PB.device_button = 10;
             }
-            else if (PBDeviceEdit.PB_Registered_Data[10] == 'C' && MainForm.Tmp_PB.device_model == 11)
+            else if (PB_Registered_Data[10] == 'C' && MainForm.Tmp_PB.device_model == 11)
             {
               MainForm.Tmp_PB.device_button = 10;
             }
-            else if (PBDeviceEdit.PB_Registered_Data[10] == 'C')
+            else if (PB_Registered_Data[10] == 'C')
             {
               MainForm.Tmp_PB.device_button = 5;
             }
-            else if (PBDeviceEdit.PB_Registered_Data[10] == '8' && MainForm.Tmp_PB.device_model == 9)
+            else if (PB_Registered_Data[10] == '8' && MainForm.Tmp_PB.device_model == 9)
             {
               MainForm.Tmp_PB.device_button = 8;
             }
-            else if (PBDeviceEdit.PB_Registered_Data[10] == '1' && MainForm.Tmp_PB.device_model == 10)
+            else if (PB_Registered_Data[10] == '1' && MainForm.Tmp_PB.device_model == 10)
             {
               MainForm.Tmp_PB.device_button = 9;
             }
-            else if (PBDeviceEdit.PB_Registered_Data[10] == '1' && MainForm.Tmp_PB.device_model == 4)
+            else if (PB_Registered_Data[10] == '1' && MainForm.Tmp_PB.device_model == 4)
             {
               MainForm.Tmp_PB.device_button = 6;
             }
-            else if (PBDeviceEdit.PB_Registered_Data[10] == '1' && MainForm.Tmp_PB.device_model == 5)
+            else if (PB_Registered_Data[10] == '1' && MainForm.Tmp_PB.device_model == 5)
             {
               MainForm.Tmp_PB.device_button = 7;
             }
-            else if (PBDeviceEdit.PB_Registered_Data[10] == '9' && MainForm.Tmp_PB.device_model == 10)
+            else if (PB_Registered_Data[10] == '9' && MainForm.Tmp_PB.device_model == 10)
             {
               MainForm.Tmp_PB.device_button = 11;
             }
-            else if (PBDeviceEdit.PB_Registered_Data[10] != '8' || MainForm.Tmp_PB.device_model != 11)
+            else if (PB_Registered_Data[10] != '8' || MainForm.Tmp_PB.device_model != 11)
             {
-              MainForm.Tmp_PB.device_button = (int)PBDeviceEdit.PB_Registered_Data[10] - 48;
+              MainForm.Tmp_PB.device_button = (int)PB_Registered_Data[10] - 48;
             }
             else
             {
@@ -707,7 +707,7 @@ namespace ZenviNor
       } while (MainForm.exitFlag == 0);
       // Register mode is switched off however the loop ended, so the other buttons act normally
       // again.
-      PBDeviceEdit.In_Register_Mode = 0;
+      In_Register_Mode = 0;
       this.buttonRegister.BackColor = Color.LightSeaGreen;
       MainForm.Delay_MS(10);
       MainForm.RegisterModeOff();
@@ -718,13 +718,13 @@ namespace ZenviNor
       if (MainForm.SPort.IsOpen)
       {
         // A second click while scanning ends the scan instead of starting another one.
-        if (PBDeviceEdit.In_Register_Mode == 0)
+        if (In_Register_Mode == 0)
         {
           this.buttonRegister.BackColor = Color.Red;
           MainForm.RegisterModeOn();
-          PBDeviceEdit.PB_Registered_Data = "";
+          PB_Registered_Data = "";
           MainForm.Status_Line = "Scanning for Alert Device Signal...";
-          PBDeviceEdit.In_Register_Mode = 1;
+          In_Register_Mode = 1;
           this.Scan_For_Page();
         }
         else
@@ -773,9 +773,9 @@ namespace ZenviNor
     {
       if (this.checkBoxSMS.Checked)
       {
-        if (PBDeviceEdit.SMS_Group_Member == 0)
+        if (SMS_Group_Member == 0)
         {
-          PBDeviceEdit.SMS_Group_Member = 1;
+          SMS_Group_Member = 1;
         }
         this.checkBoxLED.Checked = false;
         this.checkBoxAudio.Checked = false;
@@ -1004,7 +1004,7 @@ namespace ZenviNor
       if (MainForm.Configuration_Changed == 1)
       {
         MainForm.Tmp_PB = SMSForm.Tmp_PB;
-        PBDeviceEdit.SMS_Group_Member = MainForm.Tmp_PB.event_type;
+        SMS_Group_Member = MainForm.Tmp_PB.event_type;
         this.Refresh_Screen();
       }
     }
