@@ -125,7 +125,6 @@ namespace ZenviNor
 		private void Encode_Message()
 		{
 			int Loop;
-			string Data;
 			
 			//Get the capcode for the single tone or group
 			if (textBoxCapcode.Text != "")
@@ -145,8 +144,7 @@ namespace ZenviNor
 			Beacon_Data = Beacon_Data +  Loop.ToString();
 			Loop = comboBoxBrightness.SelectedIndex + 1;
 			Beacon_Data = Beacon_Data +  Loop.ToString();
-			Data = textBoxTimeout.Text.ToString().PadLeft(5, '0');
-			Beacon_Data += Data;
+			Beacon_Data += textBoxTimeout.Text.PadLeft(5, '0');
 			Loop = comboBoxTone.SelectedIndex;
 			Beacon_Data = Beacon_Data +  Loop.ToString();
 			Beacon_Data +=  "*";

@@ -183,7 +183,7 @@ public partial class LoadForm : Form
                     }
                     else
                     {
-                        Tmp_PB.status = (short)(Work_Buffer[position] - 48);
+                        Tmp_PB.status = Work_Buffer[position] - 48;
                     }
                 }
 
@@ -196,7 +196,7 @@ public partial class LoadForm : Form
                     }
                     else
                     {
-                        Tmp_PB.supervision = (short)(Work_Buffer[position] - 48);
+                        Tmp_PB.supervision = Work_Buffer[position] - 48;
                     }
                 }
 
@@ -211,11 +211,11 @@ public partial class LoadForm : Form
                     }
                     else if (Work_Buffer[position] < 58)
                     {
-                        Tmp_PB.event_type = (short)(Work_Buffer[position] - 48);
+                        Tmp_PB.event_type = Work_Buffer[position] - 48;
                     }
                     else
                     {
-                        Tmp_PB.event_type = (short)(Work_Buffer[position] - 55);
+                        Tmp_PB.event_type = Work_Buffer[position] - 55;
                     }
                 }
 
@@ -247,11 +247,11 @@ public partial class LoadForm : Form
                     }
                     else if (Work_Buffer[position] < 58)
                     {
-                        Tmp_PB.device_model = (short)(Work_Buffer[position] - 48);
+                        Tmp_PB.device_model = Work_Buffer[position] - 48;
                     }
                     else
                     {
-                        Tmp_PB.device_model = (short)(Work_Buffer[position] - 55);
+                        Tmp_PB.device_model = Work_Buffer[position] - 55;
                     }
                 }
 
@@ -281,11 +281,11 @@ public partial class LoadForm : Form
                     }
                     else if (Work_Buffer[position] < 58)
                     {
-                        Tmp_PB.device_button = (short)(Work_Buffer[position] - 48);
+                        Tmp_PB.device_button = Work_Buffer[position] - 48;
                     }
                     else
                     {
-                        Tmp_PB.device_button = (short)(Work_Buffer[position] - 55);
+                        Tmp_PB.device_button = Work_Buffer[position] - 55;
                     }
                 }
 
@@ -298,7 +298,7 @@ public partial class LoadForm : Form
                     }
                     else
                     {
-                        Tmp_PB.device_aplan = (short)(Work_Buffer[position] - 48);
+                        Tmp_PB.device_aplan = Work_Buffer[position] - 48;
                     }
                 }
 

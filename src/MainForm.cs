@@ -485,22 +485,22 @@ namespace ZenviNor
                     // 163 characters before the '~'.
                     if ((PBInfo[0] == '!') && (PBInfo[6] == '-'))
                     {
-                        Tmp_PB.status = (short)(PBInfo[7] - '0');
-                        Tmp_PB.supervision = (short)(PBInfo[9] - '0');
+                        Tmp_PB.status = PBInfo[7] - '0';
+                        Tmp_PB.supervision = PBInfo[9] - '0';
 
                         // One character holds 0 to 14. '0'-'9' give 0-9, and 'A'-'E' minus '7'
                         // (55) give 10-14, so 'B' gives 11. SavePanicButton writes the same code
                         // back by adding 55.
                         if ((PBInfo[11] > 47) && (PBInfo[11] < 58))
-                        { Tmp_PB.event_type = ((short)(PBInfo[11] - '0')); }
+                        { Tmp_PB.event_type = PBInfo[11] - '0'; }
                         else if ((PBInfo[11] > 64) && (PBInfo[11] < 70))
-                        { Tmp_PB.event_type = ((short)(PBInfo[11] - '7')); }
+                        { Tmp_PB.event_type = PBInfo[11] - '7'; }
                         else { Tmp_PB.event_type = 0; }
 
                         Tmp_PB.event_capcode = PBInfo.Substring(13, 7);
 
-                        if ((PBInfo[21] > 47) && (PBInfo[21] < 58)) { Tmp_PB.device_model = (short)(PBInfo[21] - '0'); }
-                        else if ((PBInfo[21] > 64) && (PBInfo[21] < 70)) { Tmp_PB.device_model = (short)(PBInfo[21] - '7'); }
+                        if ((PBInfo[21] > 47) && (PBInfo[21] < 58)) { Tmp_PB.device_model = PBInfo[21] - '0'; }
+                        else if ((PBInfo[21] > 64) && (PBInfo[21] < 70)) { Tmp_PB.device_model = PBInfo[21] - '7'; }
                         else { Tmp_PB.device_model = 0; }
 
                         Tmp_PB.device_serial = (PBInfo.Substring(23, 7));
@@ -509,7 +509,7 @@ namespace ZenviNor
                         // for example model 4 with '1' becomes 6. Pairs not listed pass through
                         // unchanged. SavePanicButton reverses this table, so the two must change
                         // together.
-                        tmp_value = (short)(PBInfo[31] - '0');
+                        tmp_value = PBInfo[31] - '0';
                         if ((Tmp_PB.device_model == 4) && (tmp_value == 1))
                         { tmp_value = 6; }
                         else if ((Tmp_PB.device_model == 4) && (tmp_value == 5))
@@ -534,7 +534,7 @@ namespace ZenviNor
 
                         Tmp_PB.device_button = tmp_value;
 
-                        Tmp_PB.device_aplan = (short)(PBInfo[33] - '0');
+                        Tmp_PB.device_aplan = PBInfo[33] - '0';
                         Tmp_PB.pb_data = PBInfo.Substring(35, MAX_PB_DATA_LENGTH);
                     }
                 }
@@ -561,14 +561,14 @@ namespace ZenviNor
             tmpstr1 += "-";
             // Capcode and serial are padded to 7 digits to fill the fixed fields read at positions
             // 13 and 23.
-            tmpstr1 += Tmp_PB.event_capcode.ToString().PadLeft(7, '0');
+            tmpstr1 += Tmp_PB.event_capcode.PadLeft(7, '0');
             tmpstr1 += "-";
 
             if (Tmp_PB.device_model < 10) { tmpstr1 += Tmp_PB.device_model.ToString(); }
             else { tmpstr1 += ((char)(Tmp_PB.device_model + 55)); }
 
             tmpstr1 += "-";
-            tmpstr1 += Tmp_PB.device_serial.ToString().PadLeft(7, '0');
+            tmpstr1 += Tmp_PB.device_serial.PadLeft(7, '0');
             tmpstr1 += "-";
 
             // Reverse of the button mapping in ReadPanicButton. Model 9, 10 or 11 with 10 goes
@@ -854,15 +854,11 @@ namespace ZenviNor
         }
         private void Refresh_Screen()
         {
-            string tmpstr = Device_RX_Channel.ToString();
-            string tmpstr2 = Device_TX_Channel.ToString();
             // The serial shows as eight digits, e.g. 1234 → "00001234".
-            string tmpstr1 = Device_Serial.ToString().PadLeft(8, '0');
-            string tmpstr3 = Device_Firmware;
-            Unit_serial.Text = tmpstr1;
-            Unit_firmware.Text = tmpstr3;
-            Unit_RX_frequency.Text = tmpstr;
-            Unit_TX_frequency.Text = tmpstr2;
+            Unit_serial.Text = Device_Serial.ToString().PadLeft(8, '0');
+            Unit_firmware.Text = Device_Firmware;
+            Unit_RX_frequency.Text = Device_RX_Channel.ToString();
+            Unit_TX_frequency.Text = Device_TX_Channel.ToString();
             Software_Version.Text = "1.001";
             //----------------------------------------
             Invalidate(); this.Refresh(); Get_Form_Location();

@@ -694,7 +694,7 @@ namespace ZenviNor
             }
             else if (PB_Registered_Data[10] != '8' || MainForm.Tmp_PB.device_model != 11)
             {
-              MainForm.Tmp_PB.device_button = (int)PB_Registered_Data[10] - 48;
+              MainForm.Tmp_PB.device_button = PB_Registered_Data[10] - 48;
             }
             else
             {

@@ -220,7 +220,6 @@ namespace ZenviNor
                         int index = Body.IndexOf('-');
                         if (index >= 0)
                         {
-                            a_idx = Body.Length;
                             this.textBoxPhone.Text = Body.Substring(0, index);
                             this.textBoxMessage.Text = Body.Substring(index+1);
                         }

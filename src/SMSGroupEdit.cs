@@ -67,9 +67,8 @@ namespace ZenviNor
             // Reset on load so that closing the window any way other than Update leaves the flag
             // at 0.
             SMSGroupList.Group_Info_Changed = 0;
-            int gNum = SMSGroupList.Group_ID;
             // For example, group 7 shows "Group 07".
-            labelID.Text = "Group " + gNum.ToString().PadLeft(2, '0');
+            labelID.Text = "Group " + SMSGroupList.Group_ID.ToString().PadLeft(2, '0');
             textBoxName.Text = MainForm.Group_Database[SMSGroupList.Group_ID].name.Trim();
             if (MainForm.Group_Database[SMSGroupList.Group_ID].status > 0)
             {

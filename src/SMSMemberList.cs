@@ -101,7 +101,6 @@ namespace ZenviNor {
           if (SMSMessage.Text_Message != "") {
 
             //send message:
-            MainForm.SMSSubscribers SMSsub= MainForm.SUB_Database[row];
             MainForm.Status_Line = "Sending SMS message...";
 
             // Drop unread bytes first so an earlier reply is not taken as the answer to this

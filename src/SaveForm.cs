@@ -240,18 +240,14 @@ namespace ZenviNor
 
         private void btSmsUpload_Click(object sender, EventArgs e)
         {
-          int cnt;
-
           if (MainForm.SPort.IsOpen)
           {
             MainForm.Status_Line = "Uploading SMS Members to VNS4400...";
-            cnt = 0;
             // Members use slots 1 to 199. An exitFlag other than 1 after a call counts as a
             // failure.
             for (int a = 1; a < MainForm.MAX_SUBSCRIBERS;a++)
             {
               MainForm.SaveSubscriberInfo(a);
-              cnt++;
               if (MainForm.exitFlag != 1)
               {
                 MainForm.Status_Line = "Members upload process error! ";
@@ -263,11 +259,9 @@ namespace ZenviNor
             // Groups (slots 1 to 99) are sent only if every member upload succeeded.
             if (MainForm.exitFlag == 1)
             {
-              cnt = 0;
               for (int a = 1; a < MainForm.MAX_GROUPS; a++)
               {
                 MainForm.SaveSMSGroupInfo(a);
-                cnt++;
                 if (MainForm.exitFlag != 1)
                 {
                   MainForm.Status_Line = "Groups upload process error! ";
@@ -337,17 +331,13 @@ namespace ZenviNor
 
         private void btPBUpload_Click(object sender, EventArgs e)
         {
-          int cnt;
-
           if (MainForm.SPort.IsOpen)
           {
             MainForm.Status_Line = "Uploading Trigger Devices to VNS4400...";
-            cnt = 0;
             // Trigger devices are sent for slots 1 to 199, one call per slot.
             for (int a = 1; a < MainForm.MAX_PB; a++)
             {
               MainForm.SavePanicButton((short)a);
-              cnt++;
               if (MainForm.exitFlag != 1)
               {
                 MainForm.Status_Line = "Upload process error! ";

@@ -35,7 +35,6 @@ using System.Diagnostics.Eventing.Reader;
             labelSignal1.Text = "";
 
             string s = "";
-            string ComFunction = "";
 
             if (MainForm.SPort.IsOpen == true)
             {
@@ -44,8 +43,7 @@ using System.Diagnostics.Eventing.Reader;
                 // of this reply.
                 MainForm.SPort.DiscardInBuffer();
 
-                ComFunction = "GSMS";
-                MainForm.SPort.Write(ComFunction + "\r");                 // SEND COMMAND
+                MainForm.SPort.Write("GSMS\r");                 // SEND COMMAND
 
                 MainForm.WaitForSerialResponse(5000);             // WAIT AND GET RESPONSE
 
@@ -75,12 +73,9 @@ using System.Diagnostics.Eventing.Reader;
                             {
                                 labelStatus1.Text = "Connecting...";
                             }
-                            s = MainForm.PortReply.Substring(0, 15);
-                            labelIMEI1.Text = s;
-                            s = MainForm.PortReply.Substring(15,7);
-                            labelSignal1.Text = s;
-                            s = MainForm.PortReply.Substring(23, 10);
-                            labelNumber1.Text = s;
+                            labelIMEI1.Text = MainForm.PortReply.Substring(0, 15);
+                            labelSignal1.Text = MainForm.PortReply.Substring(15,7);
+                            labelNumber1.Text = MainForm.PortReply.Substring(23, 10);
                         }
                         else
                         {                                      // just the status
@@ -302,18 +297,13 @@ using System.Diagnostics.Eventing.Reader;
 
         private void Get_Password()
         {
-            string st1 = "";
-            string st2 = "";
-
             if (MainForm.SPort.IsOpen == true)
             {
                 MainForm.Status_Line = "Downloading SMS Password...";
 
                 MainForm.SPort.DiscardInBuffer();
 
-                st2 = "?PASS";
-
-                MainForm.SPort.Write(st2 + "\r");                                       // SEND COMMAND
+                MainForm.SPort.Write("?PASS\r");                                       // SEND COMMAND
 
                 MainForm.WaitForSerialResponse(3000);                                   // GET RESPONSE
                                                                                         // read and parse returned info 
@@ -327,8 +317,7 @@ using System.Diagnostics.Eventing.Reader;
                             // The password is the first 8 columns, space padded. Trim removes the
                             // padding, which matches the 8-character box and the padding added in
                             // Update_Password.
-                            st1 = MainForm.PortReply.Substring(0, 8);
-                            textBoxPassword.Text = st1.Trim();
+                            textBoxPassword.Text = MainForm.PortReply.Substring(0, 8).Trim();
                         }
                         else
                         {
@@ -366,18 +355,13 @@ using System.Diagnostics.Eventing.Reader;
 
         private void Get_Admin()
         {
-            string st1 = "";
-            string st2 = "";
-
             if (MainForm.SPort.IsOpen == true)
             {
                 MainForm.Status_Line = "Downloading Administartor...";
 
                 MainForm.SPort.DiscardInBuffer();
 
-                st2 = "?SSMS";
-
-                MainForm.SPort.Write(st2 + "\r");                                       // SEND COMMAND
+                MainForm.SPort.Write("?SSMS\r");                                       // SEND COMMAND
 
                 MainForm.WaitForSerialResponse(3000);                                   // GET RESPONSE
                                                                                         // read and parse returned info 
@@ -390,8 +374,7 @@ using System.Diagnostics.Eventing.Reader;
                             MainForm.exitFlag = 1;
                             // The admin member is the first 3 columns, and an all-space value
                             // trims to an empty box.
-                            st1 = MainForm.PortReply.Substring(0, 3);
-                            textBoxAdmin.Text = st1.Trim();
+                            textBoxAdmin.Text = MainForm.PortReply.Substring(0, 3).Trim();
                         }
                         else
                         {
@@ -428,7 +411,6 @@ using System.Diagnostics.Eventing.Reader;
 
         private void Get_GroupSize()
         {
-            String s = "";
             int i = 0;
 
             if (MainForm.SPort.IsOpen == true)
@@ -437,9 +419,7 @@ using System.Diagnostics.Eventing.Reader;
 
                 MainForm.SPort.DiscardInBuffer();
 
-                s = "?SBS";
-
-                MainForm.SPort.Write(s + "\r");         // SEND COMMAND
+                MainForm.SPort.Write("?SBS\r");         // SEND COMMAND
 
                 MainForm.WaitForSerialResponse(3000);   // GET RESPONSE
                                                         // read and parse returned info 
@@ -453,7 +433,7 @@ using System.Diagnostics.Eventing.Reader;
                             // The first two columns are read as a count. 5, 10, 15, 20, 30 and 50
                             // select rows 1–6; any other value, including 0, selects row 0,
                             // "Unlimited".
-                            i = (int.Parse(MainForm.PortReply.Substring(0, 2)));
+                            i = int.Parse(MainForm.PortReply.Substring(0, 2));
                             if (i == 5)                                                         // display current value                          
                             {
                                 comboBoxGroupSize.SelectedIndex = 1;
@@ -517,7 +497,6 @@ using System.Diagnostics.Eventing.Reader;
         }
         private void Get_GroupDelay()
         {
-            String s = "";
             int i = 0;
 
             if (MainForm.SPort.IsOpen == true)
@@ -526,9 +505,7 @@ using System.Diagnostics.Eventing.Reader;
 
                 MainForm.SPort.DiscardInBuffer();
 
-                s = "?SBD";
-
-                MainForm.SPort.Write(s + "\r");         // SEND COMMAND
+                MainForm.SPort.Write("?SBD\r");         // SEND COMMAND
 
                 MainForm.WaitForSerialResponse(3000);   // GET RESPONSE
                                                         // read and parse returned info 
@@ -542,7 +519,7 @@ using System.Diagnostics.Eventing.Reader;
 
                             // The first two columns are read as seconds. 10 to 60 in steps of 10
                             // select rows 1–6; any other value selects row 0, "No Delay".
-                            i = (int.Parse(MainForm.PortReply.Substring(0, 2)));
+                            i = int.Parse(MainForm.PortReply.Substring(0, 2));
                             if (i == 10)                                                         // display current value                          
                             {
                                 comboBoxGroupDelay.SelectedIndex = 1; 
