@@ -3,7 +3,6 @@ namespace ZenviNor
   using System;
   using System.ComponentModel;
   using System.Drawing;
-  using System.Drawing.Imaging;
   using System.IO.Ports;
   using System.Media;
   using System.Windows.Forms;

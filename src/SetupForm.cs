@@ -1,9 +1,7 @@
 namespace ZenviNor
 {
-using System.IO.Ports;
 using Microsoft.VisualBasic;
 using System.Windows.Forms;
-using System.Diagnostics.Eventing.Reader;
 
     public partial class SetupForm : Form
     {

@@ -1,5 +1,3 @@
-using System.Runtime.CompilerServices;
-
 namespace ZenviNor
 {
     public partial class PBList : Form
