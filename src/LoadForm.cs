@@ -89,8 +89,8 @@ public partial class LoadForm : Form
         if (SMS_Error > 0)
         {
             MainForm.Status_Line = "Database file is damaged or corrupted!";
-            // The message is cleared after Delay_MS(10), so each status text shows only briefly.
-            MainForm.Delay_MS(10);
+            // The message is cleared after Delay_Ticks(10), so each status text shows only briefly.
+            MainForm.Delay_Ticks(10);
             MainForm.Status_Line = "";
             return;
         }
@@ -109,7 +109,7 @@ public partial class LoadForm : Form
             MainForm.Configuration_Changed = 1;
         }
 
-        MainForm.Delay_MS(10);
+        MainForm.Delay_Ticks(10);
         MainForm.Status_Line = "";
     }
 
@@ -501,7 +501,7 @@ public partial class LoadForm : Form
         if (PB_Error > 0)
         {
             MainForm.Status_Line = "Database file is damaged or corrupted!";
-            MainForm.Delay_MS(10);
+            MainForm.Delay_Ticks(10);
             MainForm.Status_Line = "";
             return;
         }
@@ -510,13 +510,13 @@ public partial class LoadForm : Form
         if (PB_Error > 0)
         {
             MainForm.Status_Line = "Database file is damaged or corrupted!";
-            MainForm.Delay_MS(10);
+            MainForm.Delay_Ticks(10);
             MainForm.Status_Line = "";
             return;
         }
 
         MainForm.Status_Line = "Database file loaded succefully!";
-        MainForm.Delay_MS(10);
+        MainForm.Delay_Ticks(10);
         MainForm.Configuration_Changed = 1;
         MainForm.Status_Line = "";
     }
@@ -543,13 +543,13 @@ public partial class LoadForm : Form
             } while (entry < MainForm.MAX_PB);
 
             MainForm.Status_Line = "Download process successful!";
-            MainForm.Delay_MS(10);
+            MainForm.Delay_Ticks(10);
             MainForm.Status_Line = "";
         }
         else
         {
             MainForm.Status_Line = "VNS4400 is not connected!";
-            MainForm.Delay_MS(10);
+            MainForm.Delay_Ticks(10);
             MainForm.Status_Line = "";
         }
 
@@ -583,12 +583,12 @@ public partial class LoadForm : Form
             }
 
             MainForm.Status_Line = "Download process successful!";
-            MainForm.Delay_MS(10);
+            MainForm.Delay_Ticks(10);
         }
         else
         {
             MainForm.Status_Line = "Unit is not connected!";
-            MainForm.Delay_MS(10);
+            MainForm.Delay_Ticks(10);
         }
 
         MainForm.Status_Line = "";

@@ -340,10 +340,10 @@ namespace ZenviNor
                     else { Status_Line = "Failed to send event!"; }
                     // The pause keeps the result on labelScreen for about a second before it is
                     // cleared.
-                    Delay_MS(10);
+                    Delay_Ticks(10);
                 }
             }
-            else { Status_Line = "Device is not connected!"; Delay_MS(10); }
+            else { Status_Line = "Device is not connected!"; Delay_Ticks(10); }
             Status_Line = "";
         }
         //-------------------------------------------------
@@ -637,7 +637,7 @@ namespace ZenviNor
 
             if (ports.Length == 0)
             {
-                Unit_Found = 0; Status_Line = "Device not found!"; Delay_MS(10);
+                Unit_Found = 0; Status_Line = "Device not found!"; Delay_Ticks(10);
             }
             else
             {
@@ -683,13 +683,13 @@ namespace ZenviNor
                     }
                 } while (c < ports.Length);
             }
-            if (Unit_Found == 0) { Status_Line = "Device not found!"; Delay_MS(15); }
+            if (Unit_Found == 0) { Status_Line = "Device not found!"; Delay_Ticks(15); }
             else
             {
                 if (SPort.IsOpen)
                 {
                     Status_Line = "Connected!";
-                    Delay_MS(10);
+                    Delay_Ticks(10);
                     // These run only after a unit answered. Each clears its value first, so a
                     // failed query leaves 0 or an empty string on screen.
                     GetUnitSerial();
@@ -874,7 +874,7 @@ namespace ZenviNor
         //**************************************** TIMER ***************************************************
         private void Main_Timer_Tick(object sender, EventArgs e)
         {
-            // Both counters only fall here, so Delay_MS and WaitForSerialResponse end only while
+            // Both counters only fall here, so Delay_Ticks and WaitForSerialResponse end only while
             // this timer is enabled and ticking.
             if (Main_Delay > 0) { Main_Delay--; }
             if (SerialPortCounter > 0) { SerialPortCounter--; }
@@ -883,10 +883,10 @@ namespace ZenviNor
 
         /// <summary>
         /// The delay counts Main_Timer ticks, not milliseconds. With the timer's default 100 ms
-        /// interval, Delay_MS(10) waits about one second. The loop keeps pumping messages, so
+        /// interval, Delay_Ticks(10) waits about one second. The loop keeps pumping messages, so
         /// labelScreen picks up Status_Line while it waits.
         /// </summary>
-        public static void Delay_MS(int delay)
+        public static void Delay_Ticks(int delay)
         {
             Main_Delay = delay;
             do
@@ -920,7 +920,7 @@ namespace ZenviNor
         {
             // Setup needs an open port.
             if (SPort.IsOpen) { labelScreen.Text = ""; Refresh_Screen(); new SetupForm().ShowDialog(); labelScreen.Text = ""; Refresh_Screen(); }
-            else { Status_Line = "VNS4400 is not connected!"; Delay_MS(10); Status_Line = ""; }
+            else { Status_Line = "VNS4400 is not connected!"; Delay_Ticks(10); Status_Line = ""; }
         }
         //------------ SMS BOOK  ----------------------------
         private void buttonSmsDatabase_Click(object sender, EventArgs e)

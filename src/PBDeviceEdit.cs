@@ -708,7 +708,7 @@ namespace ZenviNor
       // again.
       In_Register_Mode = 0;
       this.buttonRegister.BackColor = Color.LightSeaGreen;
-      MainForm.Delay_MS(10);
+      MainForm.Delay_Ticks(10);
       MainForm.RegisterModeOff();
     }
 
@@ -734,7 +734,7 @@ namespace ZenviNor
       else
       {
         MainForm.Status_Line = "VNS4400 is not connected!";
-        MainForm.Delay_MS(10);
+        MainForm.Delay_Ticks(10);
       }
       // This runs only after Scan_For_Page has returned, so the scanning message stays shown for
       // the whole scan.

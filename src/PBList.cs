@@ -310,7 +310,7 @@ namespace ZenviNor
                 else
                 {
                     MainForm.Status_Line = "Missing event parameters!";
-                    MainForm.Delay_MS(10);
+                    MainForm.Delay_Ticks(10);
                     MainForm.Status_Line = "";
                     Close();
                 }
@@ -318,7 +318,7 @@ namespace ZenviNor
             else
             {
                 MainForm.Status_Line = "VNS4400 is not connected!";
-                MainForm.Delay_MS(10);
+                MainForm.Delay_Ticks(10);
                 MainForm.Status_Line = "";
                 Close();
             }

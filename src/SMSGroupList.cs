@@ -113,14 +113,14 @@ namespace ZenviNor
                 else
                 {
                     MainForm.Status_Line = "Group information is missing!";
-                    MainForm.Delay_MS(10);
+                    MainForm.Delay_Ticks(10);
                     MainForm.Status_Line = "";
                 }
             }
             else
             {
                 MainForm.Status_Line = "VNS4400 is not connected!";
-                MainForm.Delay_MS(10);
+                MainForm.Delay_Ticks(10);
                 MainForm.Status_Line = "";
             }
             MainForm.Status_Line = "";

@@ -127,13 +127,13 @@ namespace ZenviNor {
           } 
         else {
           MainForm.Status_Line = "Member phone number is missing!";
-          MainForm.Delay_MS(10);
+          MainForm.Delay_Ticks(10);
           MainForm.Status_Line = "";
           }
         }
       else {
         MainForm.Status_Line = "VNS4400 is not connected!";
-        MainForm.Delay_MS(10);
+        MainForm.Delay_Ticks(10);
         MainForm.Status_Line = "";
         }
       // Every path ends with the status line cleared.

@@ -234,7 +234,7 @@ namespace ZenviNor
         private static void Save_Failed()
         {
             MainForm.Status_Line = "Database file could not be saved!";
-            MainForm.Delay_MS(10);
+            MainForm.Delay_Ticks(10);
             MainForm.Status_Line = "";
         }
 
@@ -251,7 +251,7 @@ namespace ZenviNor
               if (MainForm.exitFlag != 1)
               {
                 MainForm.Status_Line = "Members upload process error! ";
-                MainForm.Delay_MS(20);
+                MainForm.Delay_Ticks(20);
                 // Setting the counter past the bound ends the loop after the first failed member.
                 a = 300;
               }
@@ -265,7 +265,7 @@ namespace ZenviNor
                 if (MainForm.exitFlag != 1)
                 {
                   MainForm.Status_Line = "Groups upload process error! ";
-                  MainForm.Delay_MS(10);
+                  MainForm.Delay_Ticks(10);
                   // Forces the loop to exit after the first failed group.
                   a = 200;
                 }
@@ -274,13 +274,13 @@ namespace ZenviNor
             if (MainForm.exitFlag == 1)
             {
                 MainForm.Status_Line = "Uploading process successful!";
-              MainForm.Delay_MS(10);
+              MainForm.Delay_Ticks(10);
             }
           }
           else
           {
             MainForm.Status_Line = "VNS4400 is not connected!";
-            MainForm.Delay_MS(10);
+            MainForm.Delay_Ticks(10);
           }
 
           // The status line is always cleared on return, so each message shows only for the delay
@@ -341,7 +341,7 @@ namespace ZenviNor
               if (MainForm.exitFlag != 1)
               {
                 MainForm.Status_Line = "Upload process error! ";
-                MainForm.Delay_MS(10);
+                MainForm.Delay_Ticks(10);
                 // Forces the loop to exit on the first slot whose upload does not leave exitFlag
                 // at 1.
                 a = 300;
@@ -350,13 +350,13 @@ namespace ZenviNor
             if (MainForm.exitFlag == 1)
             {
               MainForm.Status_Line = "Uploading process successful!";
-              MainForm.Delay_MS(10);
+              MainForm.Delay_Ticks(10);
             }
           }
           else
           {
               MainForm.Status_Line = "VNS4400 is not connected!";
-              MainForm.Delay_MS(10);
+              MainForm.Delay_Ticks(10);
           }
           MainForm.Status_Line = "";
         }

@@ -47,12 +47,12 @@ namespace ZenviNor
             if (MainForm.Unit_Found == 0)
             {
                 if (MainForm.SPort.IsOpen) { MainForm.SPort.Close(); }
-                MainForm.Status_Line = "Device not found!"; MainForm.Delay_MS(15);
+                MainForm.Status_Line = "Device not found!"; MainForm.Delay_Ticks(15);
             }
             else
             {
                 MainForm.Status_Line = "Connected!";
-                MainForm.Delay_MS(10);
+                MainForm.Delay_Ticks(10);
                 MainForm.GetUnitSerial();
                 MainForm.GetUnitRX();
                 MainForm.GetUnitTX();

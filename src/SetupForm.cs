@@ -101,7 +101,7 @@ using System.Windows.Forms;
                 // Close does not stop the caller. In SetupForm_Load the remaining readers still
                 // run, and each reaches this branch too while the port stays closed.
                 MainForm.Status_Line = "Unit is not connected!";
-                MainForm.Delay_MS(10);
+                MainForm.Delay_Ticks(10);
                 MainForm.Status_Line = "";
                 this.Close();
             }
@@ -180,7 +180,7 @@ using System.Windows.Forms;
                 if (MainForm.exitFlag > 1)
                 {
                     MainForm.Status_Line = "Error reading unit information!";
-                    MainForm.Delay_MS(10);
+                    MainForm.Delay_Ticks(10);
                     MainForm.Status_Line = "";
                 }
 
@@ -188,7 +188,7 @@ using System.Windows.Forms;
             else
             {
                 MainForm.Status_Line = "Unit is not connected!";
-                MainForm.Delay_MS(10);
+                MainForm.Delay_Ticks(10);
                 MainForm.Status_Line = "";
                 this.Close();
             }
@@ -277,14 +277,14 @@ using System.Windows.Forms;
                 if (MainForm.exitFlag > 1)
                 {
                     MainForm.Status_Line = "Error reading unit information!";
-                    MainForm.Delay_MS(10);
+                    MainForm.Delay_Ticks(10);
                     MainForm.Status_Line = "";
                 }
             }
             else
             {
                 MainForm.Status_Line = "Unit is not connected!";
-                MainForm.Delay_MS(10);
+                MainForm.Delay_Ticks(10);
                 MainForm.Status_Line = "";
                 this.Close();
             }
@@ -335,14 +335,14 @@ using System.Windows.Forms;
                 if (MainForm.exitFlag > 1)
                 {
                     MainForm.Status_Line = "Error reading unit information!";
-                    MainForm.Delay_MS(10);
+                    MainForm.Delay_Ticks(10);
                     MainForm.Status_Line = "";
                 }
             }
             else
             {
                 MainForm.Status_Line = "Unit is not connected!";
-                MainForm.Delay_MS(10);
+                MainForm.Delay_Ticks(10);
                 MainForm.Status_Line = "";
                 this.Close();
             }
@@ -392,14 +392,14 @@ using System.Windows.Forms;
                 if (MainForm.exitFlag > 1)
                 {
                     MainForm.Status_Line = "Error reading unit information!";
-                    MainForm.Delay_MS(10);
+                    MainForm.Delay_Ticks(10);
                     MainForm.Status_Line = "";
                 }
             }
             else
             {
                 MainForm.Status_Line = "Unit is not connected!";
-                MainForm.Delay_MS(10);
+                MainForm.Delay_Ticks(10);
                 MainForm.Status_Line = "";
                 this.Close();
             }
@@ -480,14 +480,14 @@ using System.Windows.Forms;
                 if (MainForm.exitFlag > 1)
                 {
                     MainForm.Status_Line = "Error reading unit group info!";
-                    MainForm.Delay_MS(10);
+                    MainForm.Delay_Ticks(10);
                     MainForm.Status_Line = "";
                 }
             }
             else
             {
                 MainForm.Status_Line = "Unit is not connected!";
-                MainForm.Delay_MS(10);
+                MainForm.Delay_Ticks(10);
                 MainForm.Status_Line = "";
                 this.Close();
             }
@@ -566,7 +566,7 @@ using System.Windows.Forms;
                 if (MainForm.exitFlag > 1)
                 {
                     MainForm.Status_Line = "Error reading unit group info!";
-                    MainForm.Delay_MS(10);
+                    MainForm.Delay_Ticks(10);
                     MainForm.Status_Line = "";
                 }
 
@@ -574,7 +574,7 @@ using System.Windows.Forms;
             else
             {
                 MainForm.Status_Line = "Unit is not connected!";
-                MainForm.Delay_MS(10);
+                MainForm.Delay_Ticks(10);
                 MainForm.Status_Line = "";
                 this.Close();
             }
@@ -645,7 +645,7 @@ using System.Windows.Forms;
             else
             {
                 MainForm.Status_Line = "Unit is not connected!";
-                MainForm.Delay_MS(10);
+                MainForm.Delay_Ticks(10);
                 MainForm.Status_Line = "";
                 this.Close();
             }
@@ -698,7 +698,7 @@ using System.Windows.Forms;
             else
             {
                 MainForm.Status_Line = "Unit is not connected!";
-                MainForm.Delay_MS(10);
+                MainForm.Delay_Ticks(10);
                 MainForm.Status_Line = "";
                 this.Close();
             }
@@ -776,13 +776,13 @@ using System.Windows.Forms;
                     MainForm.Status_Line = "Update failed!";
                 }
                 // This shows the result line before it is cleared.
-                MainForm.Delay_MS(10);
+                MainForm.Delay_Ticks(10);
                 MainForm.Status_Line = "";
             }
             else
             {
                 MainForm.Status_Line = "Unit is not connected!";
-                MainForm.Delay_MS(10);
+                MainForm.Delay_Ticks(10);
                 MainForm.Status_Line = "";
                 this.Close();
             }
@@ -840,13 +840,13 @@ using System.Windows.Forms;
                 {
                     MainForm.Status_Line = "Update failed!";
                 }
-                MainForm.Delay_MS(10);
+                MainForm.Delay_Ticks(10);
                 MainForm.Status_Line = "";
             }
             else
             {
                 MainForm.Status_Line = "Unit is not connected!";
-                MainForm.Delay_MS(10);
+                MainForm.Delay_Ticks(10);
                 MainForm.Status_Line = "";
                 this.Close();
             }
@@ -1069,13 +1069,13 @@ using System.Windows.Forms;
                 {
                     MainForm.Status_Line = "Updated successfully!";
                 }
-                MainForm.Delay_MS(10);
+                MainForm.Delay_Ticks(10);
                 MainForm.Status_Line = "";
             }
             else
             {
                 MainForm.Status_Line = "Unit is not connected!";
-                MainForm.Delay_MS(10);
+                MainForm.Delay_Ticks(10);
                 MainForm.Status_Line = "";
                 this.Close();
             }

@@ -14,7 +14,7 @@ using Xunit;
 namespace ZenviNor.Tests
 {
     /// <summary>
-    /// Each test gets a loaded main window, whose timer drives Delay_MS and WaitForSerialResponse
+    /// Each test gets a loaded main window, whose timer drives Delay_Ticks and WaitForSerialResponse
     /// while a form's handler runs, and, when it asks, the unit's stand-in on /dev/ttyACM0. Tests
     /// run inside stubs/start.sh --no-unit, which hides the machine's own ports and loads the shim.
     /// </summary>
