@@ -197,7 +197,7 @@ namespace ZenviNor
             string dPath = "C:/Synetor/Database";
             if (!Directory.Exists(dPath))
               Directory.CreateDirectory(dPath);
-            saveFileDialog1.InitialDirectory = "C:/Synetor/Database";
+            saveFileDialog1.InitialDirectory = dPath;
             saveFileDialog1.FileName = "*.DBS";
             saveFileDialog1.Title = "Please enter file name";
             saveFileDialog1.Filter = "All files (*.*) | *.*";
@@ -302,7 +302,7 @@ namespace ZenviNor
             if (!Directory.Exists(dPath))
                 Directory.CreateDirectory(dPath);
 
-            saveFileDialog1.InitialDirectory = "C:/Synetor/Database";
+            saveFileDialog1.InitialDirectory = dPath;
             saveFileDialog1.FileName = "*.DBT";
             saveFileDialog1.Title = "Please enter profile name";
             saveFileDialog1.Filter = "All files (*.*) | *.*";
